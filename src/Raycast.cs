@@ -1,0 +1,119 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// Moves a marker to the point under the mouse and, while the left button is held, spawns the
+/// selected prefab there. Space, Up and Down cycle the selection.
+/// </summary>
+[Serializable]
+public class Raycast : MonoBehaviour
+{
+	public GameObject moveThis;
+
+	public RaycastHit hit;
+
+	public GameObject[] createThis;
+
+	public float cooldown;
+
+	public float changeCooldown;
+
+	public int selected;
+
+	public GUIText writeThis;
+
+	private float rndNr;
+
+	public virtual void Start()
+	{
+		// Show the starting index so the label matches before any key is pressed.
+		writeThis.text = selected.ToString();
+	}
+
+	public virtual void Update()
+	{
+		// Timers only count down while positive, so they stop at or just below zero.
+		if (!(cooldown <= 0f))
+		{
+			cooldown -= Time.deltaTime;
+		}
+		if (!(changeCooldown <= 0f))
+		{
+			changeCooldown -= Time.deltaTime;
+		}
+		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+		bool flag = Physics.Raycast(ray, out hit);
+		// With no hit the marker keeps its last position and nothing spawns.
+		if (flag)
+		{
+			moveThis.transform.position = hit.point;
+			bool flag2 = Input.GetMouseButton(0);
+			if (flag2)
+			{
+				bool flag3 = !(cooldown > 0f);
+				if (flag3)
+				{
+					UnityEngine.Object.Instantiate(createThis[selected], moveThis.transform.position, moveThis.transform.rotation);
+					// Holding the button spawns at most one object every 0.1 s, about ten per
+					// second.
+					cooldown = 0.1f;
+				}
+			}
+		}
+		bool flag4 = Input.GetKeyDown("space");
+		if (flag4)
+		{
+			bool flag5 = !(changeCooldown > 0f);
+			if (flag5)
+			{
+				// Space and Up both step forward and wrap past the last entry to 0.
+				selected++;
+				bool flag6 = selected > createThis.Length - 1;
+				if (flag6)
+				{
+					selected = 0;
+				}
+				writeThis.text = selected.ToString();
+				// Also blocks a second key pressed in the same frame.
+				changeCooldown = 0.1f;
+			}
+		}
+		bool flag7 = Input.GetKeyDown(KeyCode.UpArrow);
+		if (flag7)
+		{
+			bool flag8 = !(changeCooldown > 0f);
+			if (flag8)
+			{
+				selected++;
+				bool flag9 = selected > createThis.Length - 1;
+				if (flag9)
+				{
+					selected = 0;
+				}
+				writeThis.text = selected.ToString();
+				changeCooldown = 0.1f;
+			}
+		}
+		bool flag10 = Input.GetKeyDown(KeyCode.DownArrow);
+		if (flag10)
+		{
+			bool flag11 = !(changeCooldown > 0f);
+			if (flag11)
+			{
+				selected--;
+				bool flag12 = selected < 0;
+				if (flag12)
+				{
+					// Stepping back from 0 wraps to the last entry.
+					selected = createThis.Length - 1;
+				}
+				writeThis.text = selected.ToString();
+				changeCooldown = 0.1f;
+			}
+		}
+	}
+
+	public virtual void Main()
+	{
+	}
+}

@@ -1,0 +1,13 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Record_Controller : MonoBehaviour
+{
+    public static int record;
+
+    public virtual void Update()
+    {
+        // The "f0" format on an int shows the plain whole number.
+        GetComponent<Text>().text = record.ToString("f0");
+    }
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+
+public class RotateObjects : MonoBehaviour
+{
+	public string angle;
+	public int rotationSpeed = 160;
+
+	/// <summary>
+	/// Only the exact strings "X", "Y" or "Z" rotate anything; any other value leaves the object
+	/// still.
+	/// </summary>
+	void Update ()
+	{
+		if (angle == "X") {
+			// Euler angles read back normalised to 0 to 360, so adding each frame wraps rather
+			// than growing without bound.
+			float x = transform.eulerAngles.x + rotationSpeed * Time.deltaTime;
+			transform.eulerAngles = new Vector3 (x, transform.eulerAngles.y, transform.eulerAngles.z);
+		}
+		if (angle == "Y") {
+			float x = transform.eulerAngles.y + rotationSpeed * Time.deltaTime;
+			transform.eulerAngles = new Vector3 (transform.eulerAngles.x, x, transform.eulerAngles.z);
+		}
+		if (angle == "Z") {
+			float x = transform.eulerAngles.z + rotationSpeed * Time.deltaTime;
+			transform.eulerAngles = new Vector3 (transform.eulerAngles.x, transform.eulerAngles.y, x);
+		}
+	}
+}

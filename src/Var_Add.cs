@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class Var_Add : MonoBehaviour
+{
+	public bool full;
+
+	void Start ()
+	{
+		bool y = true;
+		// When full is set this wipes every saved preference before storing the new money total.
+		if (full == y) {
+			PlayerPrefs.DeleteAll ();
+			Controller.money = Controller.money + 10000000;
+			PlayerPrefs.SetInt ("money", Controller.money);
+		}						
+	}
+}

@@ -1,0 +1,104 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class moveThisAdvanced : MonoBehaviour
+{
+	public float translationSpeedX;
+
+	public float translationSpeedY;
+
+	public float translationSpeedZ;
+
+	public float translationSpeedXRnd;
+
+	public float translationSpeedYRnd;
+
+	public float translationSpeedZRnd;
+
+	public float forceX;
+
+	public float forceY;
+
+	public float forceZ;
+
+	public float forceXRnd;
+
+	public float forceYRnd;
+
+	public float forceZRnd;
+
+	public float gravity;
+
+	public float dampening;
+
+	private float dampeningTargetAtNextSecond;
+
+	private float dampeningTime;
+
+	public float speedTreshold;
+
+	private float gravityAdd;
+
+	public moveThisAdvanced()
+	{
+		translationSpeedY = 1;
+		gravity = -10f;
+		dampening = 1f;
+		speedTreshold = 0.001f;
+	}
+
+	public virtual void Start()
+	{
+		// Random.value is in [0,1], so each value shifts by up to half its Rnd either way. For
+		// example, forceXRnd 4 adds between -2 and 2.
+		forceX += UnityEngine.Random.value * forceXRnd - forceXRnd / 2f;
+		forceY += UnityEngine.Random.value * forceYRnd - forceYRnd / 2f;
+		forceZ += UnityEngine.Random.value * forceZRnd - forceZRnd / 2f;
+		translationSpeedX += translationSpeedXRnd * UnityEngine.Random.value - translationSpeedXRnd / 2f;
+		translationSpeedY += translationSpeedYRnd * UnityEngine.Random.value - translationSpeedYRnd / 2f;
+		translationSpeedZ += translationSpeedZRnd * UnityEngine.Random.value - translationSpeedZRnd / 2f;
+	}
+
+	public virtual void Update()
+	{
+		// Speeds smaller than speedTreshold snap to zero before force is added.
+		bool flag = Mathf.Abs(translationSpeedX) < speedTreshold;
+		if (flag)
+		{
+			translationSpeedX = 0f;
+		}
+		bool flag2 = Mathf.Abs(translationSpeedY) < speedTreshold;
+		if (flag2)
+		{
+			translationSpeedY = 0f;
+		}
+		bool flag3 = Mathf.Abs(translationSpeedZ) < speedTreshold;
+		if (flag3)
+		{
+			translationSpeedZ = 0f;
+		}
+		translationSpeedX += Time.deltaTime * forceX;
+		translationSpeedY += Time.deltaTime * forceY;
+		translationSpeedZ += Time.deltaTime * forceZ;
+		dampeningTime += Time.deltaTime;
+		dampeningTargetAtNextSecond = translationSpeedX * dampening;
+		// Lerp clamps t to 1, so from one second on this sets speed to speed*dampening. Earlier,
+		// with speed 10, dampening 0.5 and t 0.2, it gives 9. Dampening 1 leaves speeds unchanged.
+		translationSpeedX = Mathf.Lerp(translationSpeedX, dampeningTargetAtNextSecond, dampeningTime);
+		dampeningTargetAtNextSecond = translationSpeedY * dampening;
+		translationSpeedY = Mathf.Lerp(translationSpeedY, dampeningTargetAtNextSecond, dampeningTime);
+		dampeningTargetAtNextSecond = translationSpeedZ * dampening;
+		translationSpeedZ = Mathf.Lerp(translationSpeedZ, dampeningTargetAtNextSecond, dampeningTime);
+		transform.Translate(new Vector3(translationSpeedX, translationSpeedY, translationSpeedZ) * Time.deltaTime);
+		// Gravity builds up separately, so dampening never slows the fall. With -10 the object
+		// falls at 10 units/s after one second.
+		gravityAdd += gravity * Time.deltaTime;
+		// World space keeps gravity pointing down however the object is rotated.
+		transform.Translate(new Vector3(0f, gravityAdd, 0f) * Time.deltaTime, Space.World);
+	}
+
+	public virtual void Main()
+	{
+	}
+}
