@@ -14,9 +14,6 @@ public class Canvas_Continue : MonoBehaviour
 
 	public IEnumerator Start ()
 	{
-		// continue_number is set to 1 right before the check, so the ten second wait branch never
-		// runs. Start always shows the score table and destroys this canvas on the first frame.
-		continue_number = 1;
 		audio_controller = GameObject.Find("Audio_Controller");
 		player = GameObject.Find("Player");
 		

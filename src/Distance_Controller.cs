@@ -22,6 +22,13 @@ public class Distance_Controller : MonoBehaviour
     {
         player = GameObject.Find("Player");
 
+        // Each race starts from zero; the score table reads these after the race.
+        distance = 0;
+        distance_timer_checkpoint = 0;
+        Controller.score = 0;
+        HighSpeed_Controller.highspeed = 0;
+        WrongWay_Controller.wrongway = 0;
+
         if (Canvas_GameMode.gamemode == 1)
         {
             // Mission goal grows with level: level 3 gives 3000.
@@ -62,6 +69,18 @@ public class Distance_Controller : MonoBehaviour
         {
             // Halved speed times seconds; at speed 120 for one second, distance grows by 60.
             distance = distance + ((Player.speed * Time.deltaTime) / 2);
+            distance_left = distance_to_finish - distance;
+
+            // Each time distance has grown by the spacing past the mark, a checkpoint is made ahead
+            // of the player.
+            if (distance_to_create_timer_checkpoint > 0 && distance >= distance_timer_checkpoint + distance_to_create_timer_checkpoint)
+            {
+                distance_timer_checkpoint = distance;
+                GameObject checkpoint = (GameObject) Instantiate(timer_checkpoint);
+                Vector3 checkpoint_position = checkpoint.transform.position;
+                checkpoint_position.z = player.transform.position.z + 400;
+                checkpoint.transform.position = checkpoint_position;
+            }
         }
     }
 }

@@ -5,6 +5,12 @@ public class Record_Controller : MonoBehaviour
 {
     public static int record;
 
+    public virtual void Start()
+    {
+        // The record that ScoreTable_Record saved.
+        record = PlayerPrefs.GetInt("record");
+    }
+
     public virtual void Update()
     {
         // The "f0" format on an int shows the plain whole number.
