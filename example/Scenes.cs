@@ -176,7 +176,9 @@ public static class Scenes
 				u.helmet_01 = h[0]; u.helmet_02 = h[1]; u.helmet_03 = h[2]; u.helmet_04 = h[3]; u.helmet_05 = h[4];
 				u.helmet_06 = h[5]; u.helmet_07 = h[6]; u.helmet_08 = h[7]; u.helmet_09 = h[8]; u.helmet_10 = h[9];
 			});
-			Add<Colors_Update>(Make("Body", bike, typeof(Renderer)), u =>
+			var body = Make("Body", bike, typeof(Renderer));
+			body.GetComponent<Renderer>().sharedMaterial = Asset<Material>(bike.name);
+			Add<Colors_Update>(body, u =>
 			{
 				u.color_01 = c[0]; u.color_02 = c[1]; u.color_03 = c[2]; u.color_04 = c[3]; u.color_05 = c[4]; u.color_06 = c[5];
 			});

@@ -180,7 +180,8 @@ namespace UnityEngine
 				{
 					var a = colliders[i];
 					var b = colliders[j];
-					if (a.gameObject == b.gameObject || !a.Overlaps(b)) continue;
+					// Boxes of one hierarchy make one body, as colliders under one rigidbody do.
+					if (a.transform.root == b.transform.root || !a.Overlaps(b)) continue;
 					current.Add((a, b));
 					messages.Add((a, b, touching.Contains((a, b)) ? "OnTriggerStay" : "OnTriggerEnter"));
 				}
@@ -237,7 +238,7 @@ namespace UnityEngine
 				if (pair.Key is Component from && !(from is Transform))
 					for (var t = from.GetType(); t != typeof(Component); t = t.BaseType)
 						foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
-							if (!f.IsNotSerialized) f.SetValue(pair.Value, CopyValue(f.GetValue(from), map));
+							if (!f.IsDefined(typeof(NonSerializedAttribute))) f.SetValue(pair.Value, CopyValue(f.GetValue(from), map));
 			return map[original];
 		}
 

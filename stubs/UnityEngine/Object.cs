@@ -40,6 +40,10 @@ namespace UnityEngine
 			if (obj) Engine.ScheduleDestroy(obj, t);
 		}
 
+		/// <summary>Host side: the components of that type on the active objects of the scene.</summary>
+		public static T[] FindObjectsOfType<T>() where T : Component =>
+			Engine.objects.Where(g => g.InScene && g.activeInHierarchy).SelectMany(g => g.components.OfType<T>()).ToArray();
+
 		public static void DontDestroyOnLoad(Object target)
 		{
 			var g = target as GameObject ?? ((Component)target).gameObject;
