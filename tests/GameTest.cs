@@ -77,5 +77,16 @@ public abstract class GameTest
 		Engine.Frame();
 	}
 
+	/// <summary>What the stand-ins and scripts print while the action runs.</summary>
+	protected static string Printed(Action action)
+	{
+		var output = Console.Out;
+		var printed = new StringWriter();
+		Console.SetOut(printed);
+		try { action(); }
+		finally { Console.SetOut(output); }
+		return printed.ToString();
+	}
+
 	protected static List<AudioClip> Sounds => Get<AudioSource>("Audio_Controller").clipsPlayed;
 }

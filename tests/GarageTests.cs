@@ -92,4 +92,97 @@ public class GarageTests : GameTest
 		Assert.Null(Find("Locker_Moto_03"));
 		Assert.NotNull(Find("Locker_Moto_04"));
 	}
+
+	[Fact]
+	public void J7_Upgrades_add_002_per_press_until_the_cap_save_it_and_hide_the_button_there()
+	{
+		Garage();
+		Press<Button_Handling>("Button_Handling", b => b.Increase());
+		Press<Button_Braking>("Button_Braking", b => b.Increase());
+		Assert.Equal(0.32f, Controller.player_object_01_handling, 4);
+		Assert.Equal(Controller.player_object_01_handling, PlayerPrefs.GetFloat("player_object_01_handling"));
+		Assert.Equal(0.32f, Controller.player_object_01_braking, 4);
+		Assert.Equal(Controller.player_object_01_braking, PlayerPrefs.GetFloat("player_object_01_braking"));
+		for (int press = 0; press < 4; press++) Press<Button_TopSpeed>("Button_TopSpeed", b => b.Increase());
+		Assert.Equal(0.48f, Controller.player_object_01_topspeed, 4);
+		Assert.True(Get<Image>("Button_TopSpeed").enabled);
+		Assert.True(Get<AudioSource>("Button_TopSpeed").isPlaying);
+		for (int press = 0; press < 2; press++) Press<Button_TopSpeed>("Button_TopSpeed", b => b.Increase());
+		float capped = Controller.player_object_01_topspeed;
+		Assert.InRange(capped, 0.5f, 0.52f);
+		Assert.Equal(capped, PlayerPrefs.GetFloat("player_object_01_topspeed"));
+		Assert.False(Get<Image>("Button_TopSpeed").enabled);
+		Press<Button_TopSpeed>("Button_TopSpeed", b => b.Increase());
+		Assert.Equal(capped, Controller.player_object_01_topspeed);
+		Assert.Equal(0.5f, Controller.player_object_02_topspeed);
+	}
+
+	[Fact]
+	public void J8_Customising_saves_the_choice_for_the_current_bike_only_and_the_model_shows_it()
+	{
+		Garage();
+		Press<Canvas_Garage>("Canvas_Garage(Clone)", g => g.Right());
+		Press<Canvas_Garage>("Canvas_Garage(Clone)", g => g.Colors());
+		Press<Button_Colors>("Button_Colors_03", b => b.Set());
+		Press<Canvas_Garage>("Canvas_Garage(Clone)", g => g.Wheels());
+		Press<Button_Wheel>("Button_Wheel_05", b => b.Set());
+		Press<Canvas_Garage>("Canvas_Garage(Clone)", g => g.Helmet());
+		Press<Button_Helmet>("Button_Helmet_07", b => b.Set());
+		Assert.Equal((3, 5, 7), (PlayerPrefs.GetInt("player_object_02_color"), PlayerPrefs.GetInt("player_object_02_wheel"), PlayerPrefs.GetInt("player_object_02_helmet")));
+		Assert.Equal((0, 0, 0), (PlayerPrefs.GetInt("player_object_01_color"), PlayerPrefs.GetInt("player_object_01_wheel"), PlayerPrefs.GetInt("player_object_01_helmet")));
+		Assert.Equal(new[] { Scenes.spray, Scenes.tune, Scenes.tune }, Sounds.Where(c => c != Scenes.click));
+		Assert.Equal(("color_03", "wheel_05", "helmet_07"), (Texture("Body"), Texture("Wheels"), Texture("Helmet")));
+	}
+
+	static string Texture(string part) => Get<Renderer>(part).material.mainTexture.name;
+
+	[Fact]
+	public void J8_A_choice_for_a_bike_outside_1_to_10_changes_no_bike_but_saves_all_ten()
+	{
+		Garage();
+		Press<Canvas_Garage>("Canvas_Garage(Clone)", g => g.Wheels());
+		Controller.player_object_04_wheel = 3;
+		Controller.player_object_10_wheel = 2;
+		Controller.player_object = 11;
+		Press<Button_Wheel>("Button_Wheel_05", b => b.Set());
+		Assert.Equal((3, 3, 2), (Controller.player_object_04_wheel, PlayerPrefs.GetInt("player_object_04_wheel"), PlayerPrefs.GetInt("player_object_10_wheel")));
+	}
+
+	[Theory]
+	[InlineData("Wheels", "Locker_Wheels_06", "locker_wheels_06")]
+	[InlineData("Helmet", "Locker_Helmet_06", "locker_helmet_06")]
+	[InlineData("Colors", "Locker_Colors_04", "locker_colors_04")]
+	public void J9_Each_garage_lock_sells_at_a_price_equal_to_the_coins_and_stays_sold(string menu, string locker, string key)
+	{
+		Garage();
+		Press<Canvas_Garage>("Canvas_Garage(Clone)", g => g.SendMessage(menu, SendMessageOptions.RequireReceiver));
+		Controller.money = 5000;
+		Find(locker).SendMessage("Unlock", SendMessageOptions.RequireReceiver);
+		Engine.Frame();
+		Assert.Equal((0, 0, 1), (Controller.money, PlayerPrefs.GetInt("money"), PlayerPrefs.GetInt(key)));
+		Assert.Null(Find(locker));
+		Press<Canvas_Garage>("Canvas_Garage(Clone)", g => g.Motos());
+		Press<Canvas_Garage>("Canvas_Garage(Clone)", g => g.SendMessage(menu, SendMessageOptions.RequireReceiver));
+		Engine.Frame();
+		Assert.Null(Find(locker));
+	}
+
+	[Theory]
+	[InlineData("city", "Locker_City_02", "locker_city_02", 10000)]
+	[InlineData("mode", "Locker_GameMode_04", "locker_gamemode_04", 20000)]
+	public void J9_City_and_game_mode_locks_sell_at_a_price_equal_to_the_coins(string menu, string locker, string key, int price)
+	{
+		Garage();
+		Press<Canvas_Garage>("Canvas_Garage(Clone)", g => g.Next());
+		if (menu == "city")
+		{
+			Press<Button_GameMode>("Button_GameMode_02", b => b.Click());
+			Press<Canvas_GameMode>("Canvas_GameMode(Clone)", g => g.Next());
+		}
+		Controller.money = price;
+		Find(locker).SendMessage("Unlock", SendMessageOptions.RequireReceiver);
+		Engine.Frame();
+		Assert.Equal((0, 1), (Controller.money, PlayerPrefs.GetInt(key)));
+		Assert.Null(Find(locker));
+	}
 }
