@@ -83,7 +83,7 @@ public static class Program
 		for (int second = 0; second < 60 && Find("Canvas_ScoreTable(Clone)") == null; second++) Ride(1);
 		Engine.Run(0.5f);
 
-		Step("score table", $"total {Label("Total")}, record {Label("Record")}, coins {Controller.money}");
+		Step("score table", $"total {Label("ScoreTable_Total")}, record {Label("ScoreTable_Record")}, coins {Controller.money}");
 		Press<Canvas_ScoreTable>("Canvas_ScoreTable(Clone)", s => s.MainMenu());
 		Engine.Run(0.5f);
 		Step("main menu", $"scene {Engine.loadedLevel}, coins {Label("Money")}, saved coins {PlayerPrefs.GetInt("money")}");

@@ -88,6 +88,9 @@ public static class Scenes
 			p.audio_score_G = score_big;
 			p.audio_times = times;
 		});
+		// Made before the skies, so Distance_Controller picks the mode 1 route and time before SkyBox
+		// reads the time.
+		UnityEngine.Object.Instantiate(gameplay);
 		Add<Level_Start>(Make("Level_Start"), l =>
 		{
 			l.level = sections;
@@ -102,10 +105,9 @@ public static class Scenes
 			v.object_qty = vehicles.Length;
 		});
 		Add<Vehicle_Set>(Make("Vehicle_Set"), v => v.@object = new[] { vehicle_set });
-		UnityEngine.Object.Instantiate(gameplay);
 	}
 
-	static void MakePrefabs()
+	public static void MakePrefabs()
 	{
 		click = Asset<AudioClip>("click");
 		money = Asset<AudioClip>("money");
@@ -259,8 +261,8 @@ public static class Scenes
 
 		score_table = Prefab("Canvas_ScoreTable");
 		Add<Canvas_ScoreTable>(score_table, s => s.loading = loading);
-		Make("Total", score_table, typeof(Text), typeof(ScoreTable_Total));
-		Make("Record", score_table, typeof(Text), typeof(ScoreTable_Record));
+		Make("ScoreTable_Total", score_table, typeof(Text), typeof(ScoreTable_Total));
+		Make("ScoreTable_Record", score_table, typeof(Text), typeof(ScoreTable_Record));
 		continue_crashed = Prefab("Canvas_Continue_Crashed");
 		continue_timesup = Prefab("Canvas_Continue_TimesUp");
 		foreach (var c in new[] { continue_crashed, continue_timesup })
