@@ -1,7 +1,6 @@
 // The start: does the engine's part (Scenes builds the scenes, Engine runs the frames) and presses
 // what a player would press along the main path, printing what the game shows after each step.
 using System;
-using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
