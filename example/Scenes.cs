@@ -336,6 +336,7 @@ public static class Scenes
 			});
 			Add<PowerUp_Star>(Make("Star", section, typeof(Collider)), s => s.effect_star = effect_star).transform.position = new Vector3(8, 0, 150);
 			Add<PowerUp_Star>(Make("Star_Big", section, typeof(Collider)), s => { s.effect_star = effect_star; s.big = true; }).transform.position = new Vector3(-4.29f, 0, 250);
+			Make("PowerUp_Times", section, typeof(Collider), typeof(PowerUp_Times)).transform.position = new Vector3(8, 0, 100);
 			Make("Neon", section, typeof(Renderer), typeof(Neon)).transform.position = new Vector3(30, 5, 100);
 			Make("Building", section, typeof(Random_Flip)).transform.position = new Vector3(-40, 0, 50);
 			Make("Tree", section, typeof(Destroy_Random)).transform.position = new Vector3(40, 0, 200);

@@ -20,9 +20,9 @@ public class Canvas_DailyBonus : MonoBehaviour
 		audio_controller = GameObject.Find("Audio_Controller");
 		Canvas_Main_Menu.canvas_layer = 1;
 		
-		// day_start_is_saved is static and not saved to disk. Because of that, the day is recorded
-		// again on the first open of each session.
-		if(day_start_is_saved == false)
+		// Only a new player (nothing saved) records today; a saved day stays until another day is seen.
+		day_start = PlayerPrefs.GetInt ("day_start");
+		if(day_start == 0)
 		{
 		day_start_is_saved = true;
 		// DateTime.Day is the day of the month, from 1 to 31. For example, the 31st followed by

@@ -16,10 +16,8 @@ public class Canvas_DailyBonus_Check : MonoBehaviour
 		day_start_check = PlayerPrefs.GetInt ("day_start_check");
 		showed_first_time = PlayerPrefs.GetInt ("showed_first_time");			
 	
-		// This flag is static, so on the first run in each session the saved day is overwritten
-		// with today. Because the two days then match, the else branch can only fire within a
-		// session that spans midnight.
-		if(day_start_is_saved_check == false)
+		// Only a new player (nothing saved) records today; a saved day stays until another day is seen.
+		if(day_start_check == 0)
 		{
 		day_start_is_saved_check = true;
 		day_start_check = System.DateTime.Now.Day;

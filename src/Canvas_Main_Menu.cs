@@ -40,6 +40,7 @@ public class Canvas_Main_Menu : MonoBehaviour
 		audio_controller.SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
 		// Selects the car whose stats the upgrade buttons read and write.
 		Controller.player_object = 1;
+		Player_Object.update = true;
 		Instantiate(menu_next);
 		// This menu is destroyed after the next menu is spawned, so only one of the two is shown.
 		GameObject.Destroy(gameObject);
@@ -49,6 +50,7 @@ public class Canvas_Main_Menu : MonoBehaviour
 	{
 		audio_controller.SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
 		Controller.player_object = 2;
+		Player_Object.update = true;
 		Instantiate(menu_next);
 		GameObject.Destroy(gameObject);
 	}

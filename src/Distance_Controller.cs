@@ -28,6 +28,7 @@ public class Distance_Controller : MonoBehaviour
         Controller.score = 0;
         HighSpeed_Controller.highspeed = 0;
         WrongWay_Controller.wrongway = 0;
+        Canvas_Continue.continue_number = 0;
 
         if (Canvas_GameMode.gamemode == 1)
         {

@@ -22,6 +22,12 @@ public abstract class GameTest
 	{
 		Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
 		File.Delete(prefs);
+		Launch();
+	}
+
+	/// <summary>A new launch on the same PlayerPrefs file: the statics as loaded, an empty scene.</summary>
+	protected static void Launch()
+	{
 		var fields = typeof(Controller).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
 			.Where(f => !f.IsLiteral && !f.IsInitOnly);
 		if (statics == null) statics = fields.ToDictionary(f => f, f => f.GetValue(null));

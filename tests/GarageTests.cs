@@ -27,6 +27,16 @@ public class GarageTests : GameTest
 	}
 
 	[Fact]
+	public void J6_Garage_shows_the_bike_picked_in_the_main_menu()
+	{
+		PlayerPrefs.SetInt("player_object", 5);
+		Boot();
+		Assert.Equal("Moto_05", Get<Renderer>("Body").sharedMaterial.name);
+		Press<Canvas_Main_Menu>("Canvas_Main_Menu(Clone)", m => m.Play_02());
+		Assert.Equal("Moto_02", Get<Renderer>("Body").sharedMaterial.name);
+	}
+
+	[Fact]
 	public void J6_Garage_browses_bikes_1_to_10_and_keeps_one_sub_menu_with_its_camera_view()
 	{
 		Garage();

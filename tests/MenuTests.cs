@@ -88,6 +88,26 @@ public class MenuTests : GameTest
 	}
 
 	[Fact]
+	public void J4_Daily_bonus_comes_back_by_itself_on_a_later_day_with_the_next_slot_once_that_day()
+	{
+		int other_day = System.DateTime.Now.Day % 28 + 1;
+		PlayerPrefs.SetInt("showed_first_time", 1);
+		PlayerPrefs.SetInt("day_start_check", other_day);
+		PlayerPrefs.SetInt("day_start", other_day);
+		PlayerPrefs.SetInt("day_01", 1);
+		Boot();
+		Engine.Run(1.1f);
+		Assert.NotNull(Find("Canvas_DailyBonus(Clone)"));
+		Assert.Equal(2, Canvas_DailyBonus.day);
+		Assert.Equal(new[] { 2 }, Enumerable.Range(1, 5).Where(n => Find("DailyBonus_Button_0" + n) != null));
+
+		Launch();
+		Boot();
+		Engine.Run(1.1f);
+		Assert.Null(Find("Canvas_DailyBonus(Clone)"));
+	}
+
+	[Fact]
 	public void J5_Top_bar_shows_the_coins_and_opens_the_shop_the_bonus_and_the_video()
 	{
 		Boot();

@@ -15,15 +15,18 @@ public class RaceTests : GameTest
 	public void J15_Stars_add_by_the_multiplier_and_a_checkpoint_adds_10_s_to_both_timers()
 	{
 		var player = Race(3);
-		var star = Find("Star");
-		star.transform.position = player.transform.position + new Vector3(0, 0, 10);
-		RunUntil(() => star == null, 2);
+		void Touch(string name)
+		{
+			var pickup = Find(name);
+			pickup.transform.position = player.transform.position + new Vector3(0, 0, 10);
+			RunUntil(() => pickup == null, 2);
+		}
+		Touch("Star");
 		Assert.Equal(10, Controller.score);
-		player.SendMessage("Times", SendMessageOptions.DontRequireReceiver);
-		var big = Find("Star_Big");
-		big.transform.position = player.transform.position + new Vector3(0, 0, 10);
-		RunUntil(() => big == null, 2);
-		Assert.Equal((2, 110), (Times_Controller.times, Controller.score));
+		Touch("PowerUp_Times");
+		Assert.Equal(2, Times_Controller.times);
+		Touch("Star_Big");
+		Assert.Equal(110, Controller.score);
 
 		Distance_Controller.distance = 5999;
 		RunUntil(() => Find("Timer_CheckPoint(Clone)") != null, 1);
@@ -115,6 +118,22 @@ public class RaceTests : GameTest
 		Engine.Frame();
 		Assert.Null(Find("Canvas_Continue_Crashed(Clone)"));
 		Assert.NotNull(Find("Canvas_ScoreTable(Clone)"));
+	}
+
+	[Fact]
+	public void J19_A_new_race_after_one_that_took_Continue_offers_Continue_again()
+	{
+		Crash(Race(3));
+		Get<Canvas_Continue>("Canvas_Continue_Crashed(Clone)").Continue();
+		Engine.Frame();
+		Press<Canvas_GamePlay>("Canvas_GamePlay(Clone)", g => g.Pause());
+		Press<Canvas_Pause>("Canvas_Pause(Clone)", p => p.Restart());
+		Engine.Run(1.1f);
+		Input.SetMouseButton(true);
+		Engine.Frame();
+		Input.SetMouseButton(false);
+		Crash(Find("Player"));
+		Assert.NotNull(Find("Canvas_Continue_Crashed(Clone)"));
 	}
 
 	[Fact]
