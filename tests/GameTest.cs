@@ -50,12 +50,18 @@ public abstract class GameTest
 		Canvas_GameMode.gamemode = gamemode;
 		Engine.LoadLevel("Levels");
 		Engine.Frame();
-		Input.SetMouseButton(true);
-		Engine.Frame();
-		Input.SetMouseButton(false);
+		Tap();
 		var player = Find("Player");
 		player.transform.position = new Vector3(8, 0, 0);
 		return player;
+	}
+
+	/// <summary>A tap on the screen for one frame, as starts play.</summary>
+	protected static void Tap()
+	{
+		Input.SetMouseButton(true);
+		Engine.Frame();
+		Input.SetMouseButton(false);
 	}
 
 	/// <summary>Runs frames until the condition holds, for at most the seconds given.</summary>

@@ -129,9 +129,7 @@ public class RaceTests : GameTest
 		Press<Canvas_GamePlay>("Canvas_GamePlay(Clone)", g => g.Pause());
 		Press<Canvas_Pause>("Canvas_Pause(Clone)", p => p.Restart());
 		Engine.Run(1.1f);
-		Input.SetMouseButton(true);
-		Engine.Frame();
-		Input.SetMouseButton(false);
+		Tap();
 		Crash(Find("Player"));
 		Assert.NotNull(Find("Canvas_Continue_Crashed(Clone)"));
 	}
@@ -148,9 +146,7 @@ public class RaceTests : GameTest
 
 		Engine.LoadLevel("Levels");
 		Engine.Frame();
-		Input.SetMouseButton(true);
-		Engine.Frame();
-		Input.SetMouseButton(false);
+		Tap();
 		Crash(Find("Player"));
 		Press<Canvas_Continue>("Canvas_Continue_Crashed(Clone)", c => c.Close());
 		Assert.NotNull(Find("Canvas_ScoreTable(Clone)"));
