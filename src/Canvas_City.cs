@@ -42,7 +42,6 @@ public class Canvas_City : MonoBehaviour
 	public void Update ()
 	{	
 		if(Input.GetKeyDown(KeyCode.Escape)){  // exit
-		audio_controller.SendMessage("Audio_Click",SendMessageOptions.DontRequireReceiver);
 		Back();}
 	}
 }

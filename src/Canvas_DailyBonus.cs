@@ -62,7 +62,6 @@ public class Canvas_DailyBonus : MonoBehaviour
 	public void Update ()
 	{
 		if(Input.GetKeyDown(KeyCode.Escape)){
-		audio_controller.SendMessage("Audio_Click",SendMessageOptions.DontRequireReceiver);
 		Close();}
 	}
 }

@@ -61,11 +61,9 @@ public class Canvas_GameMode : MonoBehaviour
 
     public virtual void Update()
     {
-        // Escape acts like the back button; the click sound plays twice here because Back plays it
-        // as well.
+        // Escape acts like the back button, which plays the click sound.
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            audio_controller.SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
             Back();
         }
     }

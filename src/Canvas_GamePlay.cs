@@ -109,7 +109,6 @@ public class Canvas_GamePlay : MonoBehaviour
     {
         if (Input.GetKeyDown(KeyCode.Escape))
         {
-            audio_controller.SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
             Pause();
         }
     }

@@ -87,7 +87,7 @@ public class Canvas_Main_Menu : MonoBehaviour
 
 	public void Update()
 	{
-		if(Input.GetKeyDown(KeyCode.Escape))
+		if(Input.GetKeyDown(KeyCode.Escape) && canvas_layer == 0)
 		{
 			// Waits one second before the app quits; each Escape press starts a new wait.
 			StartCoroutine(Quit());

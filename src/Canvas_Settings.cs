@@ -39,10 +39,9 @@ public class Canvas_Settings : MonoBehaviour
 
 	public void Update()
 	{
-		// Close plays the click sound itself, so Escape plays the click twice.
+		// Close plays the click sound itself.
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{
-			audio_controller.SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
 			Close();
 		}
 	}

@@ -52,7 +52,6 @@ public class Canvas_Shop : MonoBehaviour
 	{
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{
-			audio_controller.SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
 			Close();
 		}
 	}

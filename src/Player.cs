@@ -99,7 +99,7 @@ public class Player : MonoBehaviour
             main_camera = GameObject.Find("MainCamera");
 
             // These statics are shared and outlive scene reloads, so every new run must reset them
-            // here. The main menu path resets only speed.
+            // here. The main menu path resets the ones that Update reads outside can_play.
             braking = false;
             crashed = false;
             turning_right = false;
@@ -116,6 +116,9 @@ public class Player : MonoBehaviour
         if (mainmenu == true)
         {
             speed = 40.0f;
+            crashed = false;
+            speed_actual = 40.0f;
+            speed_turbo = 0;
             main_camera = GameObject.Find("MainCamera");
         }
     }

@@ -12,10 +12,9 @@ public class RotateObjects : MonoBehaviour
 	void Update ()
 	{
 		if (angle == "X") {
-			// Euler angles read back normalised to 0 to 360, so adding each frame wraps rather
-			// than growing without bound.
-			float x = transform.eulerAngles.x + rotationSpeed * Time.deltaTime;
-			transform.eulerAngles = new Vector3 (x, transform.eulerAngles.y, transform.eulerAngles.z);
+			// Euler angles read back normalised to 0 to 360, so adding each frame wraps Y and Z.
+			// An X angle read back folds at 90 degrees, so X turns the object by the step instead.
+			transform.Rotate (new Vector3 (rotationSpeed * Time.deltaTime, 0, 0));
 		}
 		if (angle == "Y") {
 			float x = transform.eulerAngles.y + rotationSpeed * Time.deltaTime;

@@ -52,6 +52,8 @@ public class EffectsTests : GameTest
 		var spin = Object.Instantiate(Scenes.effect_star);
 		var turn = new GameObject("Turn");
 		turn.AddComponent<RotateObjects>().angle = "Y";
+		var roll = new GameObject("Roll");
+		roll.AddComponent<RotateObjects>().angle = "X";
 		var hidden = new GameObject("Hidden");
 		hidden.SetActive(false);
 		new GameObject("Activator").AddComponent<activateWithDelay>().activateThis = hidden;
@@ -92,6 +94,7 @@ public class EffectsTests : GameTest
 		Assert.NotEqual(offset, lit[0].GetComponent<Renderer>().material.GetTextureOffset("_MainTex").x);
 		Engine.Run(0.4f);
 		Assert.True(spin == null);
+		Assert.Equal((4.0, 180.0), (System.Math.Round(roll.transform.eulerAngles.x), System.Math.Round(roll.transform.eulerAngles.y)));
 		Engine.Run(1);
 		Assert.True(hidden.activeSelf);
 		Engine.Run(3);

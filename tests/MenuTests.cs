@@ -6,8 +6,9 @@ using Xunit;
 public class MenuTests : GameTest
 {
 	[Fact]
-	public void J2_Main_menu_toggles_and_saves_the_music_opens_settings_and_video_and_quits_on_Escape()
+	public void J2_Main_menu_toggles_and_saves_the_music_opens_settings_and_video_and_quits_on_Escape_once_settings_are_closed()
 	{
+		PlayerPrefs.SetInt("showed_first_time", 1);
 		Boot();
 		var music = Get<MainMenu_Music>("MainMenu_Music");
 		Press<Canvas_Main_Menu>("Canvas_Main_Menu(Clone)", m => m.Music());
@@ -22,6 +23,10 @@ public class MenuTests : GameTest
 		Press<Canvas_Main_Menu>("Canvas_Main_Menu(Clone)", m => m.Settings());
 		Assert.NotNull(Find("Canvas_Settings(Clone)"));
 
+		Engine.PressKey(KeyCode.Escape);
+		Engine.Run(1.1f);
+		Assert.Null(Find("Canvas_Settings(Clone)"));
+		Assert.False(Engine.quit);
 		Engine.PressKey(KeyCode.Escape);
 		Engine.Run(0.9f);
 		Assert.False(Engine.quit);

@@ -135,7 +135,7 @@ public class RaceTests : GameTest
 	}
 
 	[Fact]
-	public void J19_Close_or_10_s_without_an_answer_bring_the_score_table()
+	public void J19_Close_or_10_s_without_an_answer_bring_the_score_table_and_the_menu_bike_rides_again()
 	{
 		Crash(Race(3));
 		Engine.Run(9.5f);
@@ -151,5 +151,11 @@ public class RaceTests : GameTest
 		Press<Canvas_Continue>("Canvas_Continue_Crashed(Clone)", c => c.Close());
 		Assert.NotNull(Find("Canvas_ScoreTable(Clone)"));
 		Assert.Null(Find("Canvas_Continue_Crashed(Clone)"));
+
+		Press<Canvas_ScoreTable>("Canvas_ScoreTable(Clone)", s => s.MainMenu());
+		var menu_bike = new GameObject("Menu_Moto");
+		menu_bike.AddComponent<Player>().mainmenu = true;
+		Engine.Run(1);
+		Assert.Equal(40, menu_bike.transform.position.z, 0);
 	}
 }
