@@ -62,84 +62,84 @@ public class Button_Locker_Colors : MonoBehaviour
 		// unlocked.
 		if (locker_colors == 1 && Button_Locker_Colors.locker_colors_01 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 2 && Button_Locker_Colors.locker_colors_02 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 3 && Button_Locker_Colors.locker_colors_03 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 4 && Button_Locker_Colors.locker_colors_04 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 5 && Button_Locker_Colors.locker_colors_05 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 6 && Button_Locker_Colors.locker_colors_06 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 7 && Button_Locker_Colors.locker_colors_07 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 8 && Button_Locker_Colors.locker_colors_08 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 9 && Button_Locker_Colors.locker_colors_09 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 10 && Button_Locker_Colors.locker_colors_10 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 
 		if (locker_colors == 11 && Button_Locker_Colors.locker_colors_11 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 12 && Button_Locker_Colors.locker_colors_12 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 13 && Button_Locker_Colors.locker_colors_13 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 14 && Button_Locker_Colors.locker_colors_14 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 15 && Button_Locker_Colors.locker_colors_15 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 16 && Button_Locker_Colors.locker_colors_16 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 17 && Button_Locker_Colors.locker_colors_17 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 18 && Button_Locker_Colors.locker_colors_18 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 19 && Button_Locker_Colors.locker_colors_19 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (locker_colors == 20 && Button_Locker_Colors.locker_colors_20 == 1)
 		{
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 	}
 	/// <summary>
@@ -263,7 +263,7 @@ public class Button_Locker_Colors : MonoBehaviour
 			PlayerPrefs.SetInt("locker_colors_20",Button_Locker_Colors.locker_colors_20);
 			// The return skips the refusal path below after a successful purchase. Destroy takes
 			// effect only at the end of the frame.
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 			return;
 		}
 		// Not enough money: play the refusal sound and send the player to the shop.

@@ -57,7 +57,7 @@ public class Canvas_Garage : MonoBehaviour
 		if(!GameObject.Find("menu_motos"))
 		{
 			GameObject clone;
-            clone = (GameObject)Instantiate(menu_motos);
+            clone = Instantiate(menu_motos);
             // Instantiate adds "(Clone)" to the name, so the copy is renamed here. Without this,
             // the GameObject.Find checks in this class would never find it, and every press would
             // add another menu.
@@ -81,7 +81,7 @@ public class Canvas_Garage : MonoBehaviour
 		if(!GameObject.Find("menu_wheels"))
 		{
 			GameObject clone;
-            clone = (GameObject)Instantiate(menu_wheels);
+            clone = Instantiate(menu_wheels);
             clone.transform.name = "menu_wheels";
             clone.transform.parent = transform;
 		}
@@ -100,7 +100,7 @@ public class Canvas_Garage : MonoBehaviour
 		if(!GameObject.Find("menu_helmet"))
 		{
 			GameObject clone;
-            clone = (GameObject)Instantiate(menu_helmet);
+            clone = Instantiate(menu_helmet);
             clone.transform.name = "menu_helmet";
             clone.transform.parent = transform;
 		}
@@ -119,7 +119,7 @@ public class Canvas_Garage : MonoBehaviour
 		if(!GameObject.Find("menu_colors"))
 		{
 			GameObject clone;
-            clone = (GameObject)Instantiate(menu_colors);
+            clone = Instantiate(menu_colors);
             clone.transform.name = "menu_colors";
             clone.transform.parent = transform;
 		}

@@ -127,7 +127,7 @@ public class Controller : MonoBehaviour
 		// that plays the music.
 		DontDestroyOnLoad(transform.gameObject);
 		// Stops the device screen from sleeping while the game runs.
-		Screen.sleepTimeout = (int) SleepTimeout.NeverSleep;
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		
 		GetInt();
 		
@@ -144,14 +144,14 @@ public class Controller : MonoBehaviour
 	public virtual void GetInt ()
 	{
 		// There is no default here, so a new player starts with 0 money.
-		money = (int) PlayerPrefs.GetInt("money");
+		money = PlayerPrefs.GetInt("money");
 
-		player_object = (int) PlayerPrefs.GetInt("player_object");
+		player_object = PlayerPrefs.GetInt("player_object");
 		if(player_object == 0)
 		player_object = 1;
 		
-		music = (int) PlayerPrefs.GetInt("music");
-		music_volume = (float) PlayerPrefs.GetFloat("music_volume");
+		music = PlayerPrefs.GetInt("music");
+		music_volume = PlayerPrefs.GetFloat("music_volume");
 		// Needs an AudioSource on this object, because GetComponent returns null without one and
 		// the call then throws.
 		if(music == 0)
@@ -159,11 +159,11 @@ public class Controller : MonoBehaviour
 		else
 		GetComponent<AudioSource>().Stop();
 		
-		controls = (int) PlayerPrefs.GetInt("controls");
+		controls = PlayerPrefs.GetInt("controls");
 		
-		player_object_01_topspeed = (float) PlayerPrefs.GetFloat("player_object_01_topspeed");
-		player_object_01_handling = (float) PlayerPrefs.GetFloat("player_object_01_handling");
-		player_object_01_braking = (float) PlayerPrefs.GetFloat("player_object_01_braking");
+		player_object_01_topspeed = PlayerPrefs.GetFloat("player_object_01_topspeed");
+		player_object_01_handling = PlayerPrefs.GetFloat("player_object_01_handling");
+		player_object_01_braking = PlayerPrefs.GetFloat("player_object_01_braking");
 		// Defaults sit below the cap. For example, car 01 starts at 0.4 top speed against a 0.5
 		// cap, leaving 0.1 of headroom.
 		if(player_object_01_topspeed == 0)
@@ -178,9 +178,9 @@ public class Controller : MonoBehaviour
 		player_object_01_braking = 0.3f;
 		player_object_01_braking_max = 0.4f;
 		
-		player_object_02_topspeed = (float) PlayerPrefs.GetFloat("player_object_02_topspeed");
-		player_object_02_handling = (float) PlayerPrefs.GetFloat("player_object_02_handling");
-		player_object_02_braking = (float) PlayerPrefs.GetFloat("player_object_02_braking");
+		player_object_02_topspeed = PlayerPrefs.GetFloat("player_object_02_topspeed");
+		player_object_02_handling = PlayerPrefs.GetFloat("player_object_02_handling");
+		player_object_02_braking = PlayerPrefs.GetFloat("player_object_02_braking");
 		if(player_object_02_topspeed == 0)
 		player_object_02_topspeed = 0.5f;
 		player_object_02_topspeed_max = 0.6f;
@@ -191,9 +191,9 @@ public class Controller : MonoBehaviour
 		player_object_02_braking = 0.42f;
 		player_object_02_braking_max = 0.52f;
 		
-		player_object_03_topspeed = (float) PlayerPrefs.GetFloat("player_object_03_topspeed");
-		player_object_03_handling = (float) PlayerPrefs.GetFloat("player_object_03_handling");
-		player_object_03_braking = (float) PlayerPrefs.GetFloat("player_object_03_braking");
+		player_object_03_topspeed = PlayerPrefs.GetFloat("player_object_03_topspeed");
+		player_object_03_handling = PlayerPrefs.GetFloat("player_object_03_handling");
+		player_object_03_braking = PlayerPrefs.GetFloat("player_object_03_braking");
 		if(player_object_03_topspeed == 0)
 		player_object_03_topspeed = 0.6f;
 		player_object_03_topspeed_max = 0.7f;
@@ -204,9 +204,9 @@ public class Controller : MonoBehaviour
 		player_object_03_braking = 0.53f;
 		player_object_03_braking_max = 0.64f;
 		
-		player_object_04_topspeed = (float) PlayerPrefs.GetFloat("player_object_04_topspeed");
-		player_object_04_handling = (float) PlayerPrefs.GetFloat("player_object_04_handling");
-		player_object_04_braking = (float) PlayerPrefs.GetFloat("player_object_04_braking");
+		player_object_04_topspeed = PlayerPrefs.GetFloat("player_object_04_topspeed");
+		player_object_04_handling = PlayerPrefs.GetFloat("player_object_04_handling");
+		player_object_04_braking = PlayerPrefs.GetFloat("player_object_04_braking");
 		if(player_object_04_topspeed == 0)
 		player_object_04_topspeed = 0.8f;
 		player_object_04_topspeed_max = 0.9f;
@@ -217,9 +217,9 @@ public class Controller : MonoBehaviour
 		player_object_04_braking = 0.64f;
 		player_object_04_braking_max = 0.76f;
 		
-		player_object_05_topspeed = (float) PlayerPrefs.GetFloat("player_object_05_topspeed");
-		player_object_05_handling = (float) PlayerPrefs.GetFloat("player_object_05_handling");
-		player_object_05_braking = (float) PlayerPrefs.GetFloat("player_object_05_braking");
+		player_object_05_topspeed = PlayerPrefs.GetFloat("player_object_05_topspeed");
+		player_object_05_handling = PlayerPrefs.GetFloat("player_object_05_handling");
+		player_object_05_braking = PlayerPrefs.GetFloat("player_object_05_braking");
 		if(player_object_05_topspeed == 0)
 		player_object_05_topspeed = 0.85f;
 		player_object_05_topspeed_max = 0.94f;
@@ -230,9 +230,9 @@ public class Controller : MonoBehaviour
 		player_object_05_braking = 0.72f;
 		player_object_05_braking_max = 0.84f;
 		
-		player_object_06_topspeed = (float) PlayerPrefs.GetFloat("player_object_06_topspeed");
-		player_object_06_handling = (float) PlayerPrefs.GetFloat("player_object_06_handling");
-		player_object_06_braking = (float) PlayerPrefs.GetFloat("player_object_06_braking");
+		player_object_06_topspeed = PlayerPrefs.GetFloat("player_object_06_topspeed");
+		player_object_06_handling = PlayerPrefs.GetFloat("player_object_06_handling");
+		player_object_06_braking = PlayerPrefs.GetFloat("player_object_06_braking");
 		if(player_object_06_topspeed == 0)
 		player_object_06_topspeed = 0.9f;
 		// Caps rise from car 01 to car 06, which reaches 1 for top speed and handling.
@@ -244,41 +244,41 @@ public class Controller : MonoBehaviour
 		player_object_06_braking = 0.8f;
 		player_object_06_braking_max = 0.9f;
 		
-		player_object_01_wheel = (int) PlayerPrefs.GetInt("player_object_01_wheel");
-		player_object_02_wheel = (int) PlayerPrefs.GetInt("player_object_02_wheel");
-		player_object_03_wheel = (int) PlayerPrefs.GetInt("player_object_03_wheel");
-		player_object_04_wheel = (int) PlayerPrefs.GetInt("player_object_04_wheel");
-		player_object_05_wheel = (int) PlayerPrefs.GetInt("player_object_05_wheel");
-		player_object_06_wheel = (int) PlayerPrefs.GetInt("player_object_06_wheel");
-		player_object_07_wheel = (int) PlayerPrefs.GetInt("player_object_07_wheel");
-		player_object_08_wheel = (int) PlayerPrefs.GetInt("player_object_08_wheel");
-		player_object_09_wheel = (int) PlayerPrefs.GetInt("player_object_09_wheel");
-		player_object_10_wheel = (int) PlayerPrefs.GetInt("player_object_10_wheel");
+		player_object_01_wheel = PlayerPrefs.GetInt("player_object_01_wheel");
+		player_object_02_wheel = PlayerPrefs.GetInt("player_object_02_wheel");
+		player_object_03_wheel = PlayerPrefs.GetInt("player_object_03_wheel");
+		player_object_04_wheel = PlayerPrefs.GetInt("player_object_04_wheel");
+		player_object_05_wheel = PlayerPrefs.GetInt("player_object_05_wheel");
+		player_object_06_wheel = PlayerPrefs.GetInt("player_object_06_wheel");
+		player_object_07_wheel = PlayerPrefs.GetInt("player_object_07_wheel");
+		player_object_08_wheel = PlayerPrefs.GetInt("player_object_08_wheel");
+		player_object_09_wheel = PlayerPrefs.GetInt("player_object_09_wheel");
+		player_object_10_wheel = PlayerPrefs.GetInt("player_object_10_wheel");
 		
-		player_object_01_color = (int) PlayerPrefs.GetInt("player_object_01_color");
-		player_object_02_color = (int) PlayerPrefs.GetInt("player_object_02_color");
-		player_object_03_color = (int) PlayerPrefs.GetInt("player_object_03_color");
-		player_object_04_color = (int) PlayerPrefs.GetInt("player_object_04_color");
-		player_object_05_color = (int) PlayerPrefs.GetInt("player_object_05_color");
-		player_object_06_color = (int) PlayerPrefs.GetInt("player_object_06_color");
-		player_object_07_color = (int) PlayerPrefs.GetInt("player_object_07_color");
-		player_object_08_color = (int) PlayerPrefs.GetInt("player_object_08_color");
-		player_object_09_color = (int) PlayerPrefs.GetInt("player_object_09_color");
-		player_object_10_color = (int) PlayerPrefs.GetInt("player_object_10_color");
+		player_object_01_color = PlayerPrefs.GetInt("player_object_01_color");
+		player_object_02_color = PlayerPrefs.GetInt("player_object_02_color");
+		player_object_03_color = PlayerPrefs.GetInt("player_object_03_color");
+		player_object_04_color = PlayerPrefs.GetInt("player_object_04_color");
+		player_object_05_color = PlayerPrefs.GetInt("player_object_05_color");
+		player_object_06_color = PlayerPrefs.GetInt("player_object_06_color");
+		player_object_07_color = PlayerPrefs.GetInt("player_object_07_color");
+		player_object_08_color = PlayerPrefs.GetInt("player_object_08_color");
+		player_object_09_color = PlayerPrefs.GetInt("player_object_09_color");
+		player_object_10_color = PlayerPrefs.GetInt("player_object_10_color");
 		
-		player_object_01_helmet = (int) PlayerPrefs.GetInt("player_object_01_helmet");
-		player_object_02_helmet = (int) PlayerPrefs.GetInt("player_object_02_helmet");
-		player_object_03_helmet = (int) PlayerPrefs.GetInt("player_object_03_helmet");
-		player_object_04_helmet = (int) PlayerPrefs.GetInt("player_object_04_helmet");
-		player_object_05_helmet = (int) PlayerPrefs.GetInt("player_object_05_helmet");
-		player_object_06_helmet = (int) PlayerPrefs.GetInt("player_object_06_helmet");
-		player_object_07_helmet = (int) PlayerPrefs.GetInt("player_object_07_helmet");
-		player_object_08_helmet = (int) PlayerPrefs.GetInt("player_object_08_helmet");
-		player_object_09_helmet = (int) PlayerPrefs.GetInt("player_object_09_helmet");
-		player_object_10_helmet = (int) PlayerPrefs.GetInt("player_object_10_helmet");
+		player_object_01_helmet = PlayerPrefs.GetInt("player_object_01_helmet");
+		player_object_02_helmet = PlayerPrefs.GetInt("player_object_02_helmet");
+		player_object_03_helmet = PlayerPrefs.GetInt("player_object_03_helmet");
+		player_object_04_helmet = PlayerPrefs.GetInt("player_object_04_helmet");
+		player_object_05_helmet = PlayerPrefs.GetInt("player_object_05_helmet");
+		player_object_06_helmet = PlayerPrefs.GetInt("player_object_06_helmet");
+		player_object_07_helmet = PlayerPrefs.GetInt("player_object_07_helmet");
+		player_object_08_helmet = PlayerPrefs.GetInt("player_object_08_helmet");
+		player_object_09_helmet = PlayerPrefs.GetInt("player_object_09_helmet");
+		player_object_10_helmet = PlayerPrefs.GetInt("player_object_10_helmet");
 		
 		// Same zero-to-1 rule as player_object.
-		level = (int) PlayerPrefs.GetInt("level");
+		level = PlayerPrefs.GetInt("level");
 		if(level == 0)
 		level = 1;
 		

@@ -33,7 +33,7 @@ public class Distance_Controller : MonoBehaviour
         if (Canvas_GameMode.gamemode == 1)
         {
             // Mission goal grows with level: level 3 gives 3000.
-            distance_to_finish = ((float)Controller.level) * 1000;
+            distance_to_finish = Controller.level * 1000;
 
             Canvas_GameMode.way = 1;
             Canvas_City.time = 1;
@@ -77,7 +77,7 @@ public class Distance_Controller : MonoBehaviour
             if (distance_to_create_timer_checkpoint > 0 && distance >= distance_timer_checkpoint + distance_to_create_timer_checkpoint)
             {
                 distance_timer_checkpoint = distance;
-                GameObject checkpoint = (GameObject) Instantiate(timer_checkpoint);
+                GameObject checkpoint = Instantiate(timer_checkpoint);
                 Vector3 checkpoint_position = checkpoint.transform.position;
                 checkpoint_position.z = player.transform.position.z + 400;
                 checkpoint.transform.position = checkpoint_position;

@@ -25,22 +25,22 @@ public class GameMode_Selector_GameMode : MonoBehaviour
     {
         if (Canvas_GameMode.gamemode == 1)
         {
-            transform.position = (gamemode_01.transform).position;
+            transform.position = gamemode_01.transform.position;
         }
 
         if (Canvas_GameMode.gamemode == 2)
         {
-            transform.position = (gamemode_02.transform).position;
+            transform.position = gamemode_02.transform.position;
         }
 
         if (Canvas_GameMode.gamemode == 3)
         {
-            transform.position = (gamemode_03.transform).position;
+            transform.position = gamemode_03.transform.position;
         }
 
         if (Canvas_GameMode.gamemode == 4)
         {
-            transform.position = (gamemode_04.transform).position;
+            transform.position = gamemode_04.transform.position;
         }
     }
 }

@@ -20,12 +20,12 @@ public class GameMode_Selector_Way : MonoBehaviour
     {
         if (Canvas_GameMode.way == 1)
         {
-            transform.position = (way_01.transform).position;
+            transform.position = way_01.transform.position;
         }
 
         if (Canvas_GameMode.way == 2)
         {
-            transform.position = (way_02.transform).position;
+            transform.position = way_02.transform.position;
         }
 
         if (Canvas_GameMode.gamemode == 1)

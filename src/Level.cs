@@ -32,7 +32,7 @@ public class Level : MonoBehaviour
 			level_created = true;
 			GameObject next_level;
 			// level_qty must not exceed the array length; the integer upper bound is exclusive.
-			next_level = UnityEngine.Object.Instantiate<GameObject>(level[UnityEngine.Random.Range(0, level_qty)]);
+			next_level = Instantiate(level[UnityEngine.Random.Range(0, level_qty)]);
 			float next_z;
 			// Sections are spaced by distance, so it must match the section's length to avoid gaps
 			// or overlap.

@@ -26,7 +26,7 @@ public class Mission_Moto : MonoBehaviour
         // In other modes the whole progress bar, two levels up, is removed.
         if (Canvas_GameMode.gamemode != 1)
         {
-            Destroy(((transform.parent).transform.parent).gameObject);
+            Destroy(transform.parent.parent.gameObject);
         }
     }
 
@@ -46,7 +46,7 @@ public class Mission_Moto : MonoBehaviour
         {
             complete = true;
 
-            GameObject line = (GameObject) Instantiate(finishline);
+            GameObject line = Instantiate(finishline);
 
             Vector3 line_position = line.transform.position;
             line_position.z = player.transform.position.z + 600;

@@ -178,12 +178,12 @@ public class Player : MonoBehaviour
             {
                 // Engine pitch climbs at 2 per second toward 1.8 while turbo is held, about 0.4 s
                 // from 1.0. Without turbo it falls back until it reaches 1.0 or below.
-                if (((AudioSource)GetComponent(typeof(AudioSource))).pitch < 1.8f) ((AudioSource)GetComponent(typeof(AudioSource))).pitch = ((AudioSource)GetComponent(typeof(AudioSource))).pitch + 2 * Time.deltaTime;
+                if (GetComponent<AudioSource>().pitch < 1.8f) GetComponent<AudioSource>().pitch = GetComponent<AudioSource>().pitch + 2 * Time.deltaTime;
 
             }
             else
             {
-                if (((AudioSource)GetComponent(typeof(AudioSource))).pitch > 1.0f) ((AudioSource)GetComponent(typeof(AudioSource))).pitch = ((AudioSource)GetComponent(typeof(AudioSource))).pitch - 2 * Time.deltaTime;
+                if (GetComponent<AudioSource>().pitch > 1.0f) GetComponent<AudioSource>().pitch = GetComponent<AudioSource>().pitch - 2 * Time.deltaTime;
 
             }
 
@@ -251,12 +251,12 @@ public class Player : MonoBehaviour
                     //Right
 
                     Vector3 mouse_position = transform.position;
-                    mouse_position.x = mouse_position.x + (Input.GetAxis(("Mouse X")) * Time.deltaTime * 180);
+                    mouse_position.x = mouse_position.x + (Input.GetAxis("Mouse X") * Time.deltaTime * 180);
                     transform.position = mouse_position;
 
 
                     //Move Player Y Rot with X force 
-                    float zRot3_target = (Input.GetAxis(("Mouse X")) * 160);
+                    float zRot3_target = (Input.GetAxis("Mouse X") * 160);
                     zRot3 = Mathf.Lerp(zRot3, zRot3_target, Time.deltaTime * 5);
                     //Player Z translate and rotation
                     transform.localRotation = Quaternion.Euler(new Vector3(0, zRot3 / 4, 0));
@@ -347,7 +347,7 @@ public class Player : MonoBehaviour
             //Plus Score
             Controller.score += 100;
             //Plus effect
-            GameObject effect_instance = (GameObject)Instantiate(effect_surpass);
+            GameObject effect_instance = Instantiate(effect_surpass);
             Vector3 effect_position = effect_instance.transform.position;
             effect_position.x = transform.position.x + 1;
             effect_position.y = transform.position.y + 3.6f;
@@ -362,7 +362,7 @@ public class Player : MonoBehaviour
         if (Controller.can_play == true)
         {
             //Plus effect
-            GameObject effect_instance = (GameObject)Instantiate(effect_timeadd);
+            GameObject effect_instance = Instantiate(effect_timeadd);
             Vector3 effect_position = effect_instance.transform.position;
             effect_position.x = transform.position.x + 1;
             effect_position.y = transform.position.y + 3.6f;
@@ -380,7 +380,7 @@ public class Player : MonoBehaviour
             Controller.score += 10 * Times_Controller.times;
             GetComponent<AudioSource>().PlayOneShot(audio_score);
             //Plus effect
-            GameObject effect_instance = (GameObject)Instantiate(effect_star);
+            GameObject effect_instance = Instantiate(effect_star);
             Vector3 effect_position = effect_instance.transform.position;
             effect_position.x = transform.position.x;
             effect_position.y = transform.position.y;
@@ -399,7 +399,7 @@ public class Player : MonoBehaviour
             Controller.score += 50 * Times_Controller.times;
             GetComponent<AudioSource>().PlayOneShot(audio_score_G);
             //Plus effect
-            GameObject effect_instance = (GameObject)Instantiate(effect_star);
+            GameObject effect_instance = Instantiate(effect_star);
             Vector3 effect_position = effect_instance.transform.position;
             effect_position.x = transform.position.x;
             effect_position.y = transform.position.y;
@@ -417,7 +417,7 @@ public class Player : MonoBehaviour
             if (Times_Controller.times < 99) Times_Controller.times++;
             GetComponent<AudioSource>().PlayOneShot(audio_times);
             //Plus effect
-            GameObject effect_instance = (GameObject)Instantiate(effect_star);
+            GameObject effect_instance = Instantiate(effect_star);
             Vector3 effect_position = effect_instance.transform.position;
             effect_position.x = transform.position.x;
             effect_position.y = transform.position.y;
@@ -443,7 +443,7 @@ public class Player : MonoBehaviour
             //ScreenShot
             Instantiate(screenshot_take);
             //Crash Particle for Player Echo
-            GameObject effect_crash_obj = (GameObject)Instantiate(effect_crash);
+            GameObject effect_crash_obj = Instantiate(effect_crash);
             effect_crash_obj.transform.position = transform.position;
             transform.rotation = Quaternion.Euler(new Vector3(0, 0, 0));
             // A one-second pause lets the crash effect and camera drift show before the continue

@@ -27,7 +27,7 @@ public class PowerUp_Star : MonoBehaviour
 			{
 				other.SendMessage("Score_G", SendMessageOptions.DontRequireReceiver);
 			}
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 	}
 }

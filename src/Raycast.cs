@@ -53,7 +53,7 @@ public class Raycast : MonoBehaviour
 				bool flag3 = !(cooldown > 0f);
 				if (flag3)
 				{
-					UnityEngine.Object.Instantiate(createThis[selected], moveThis.transform.position, moveThis.transform.rotation);
+					Instantiate(createThis[selected], moveThis.transform.position, moveThis.transform.rotation);
 					// Holding the button spawns at most one object every 0.1 s, about ten per
 					// second.
 					cooldown = 0.1f;

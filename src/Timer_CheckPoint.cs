@@ -65,7 +65,7 @@ public class Timer_CheckPoint : MonoBehaviour
     public virtual void OnTriggerEnter(Collider other)
     {
         // Matched by object name, so the player's object must be named exactly "Player".
-        if (((other.transform).name).Equals("Player"))
+        if (other.transform.name == "Player")
         {
             other.SendMessage("TimeAdd", SendMessageOptions.DontRequireReceiver);
 

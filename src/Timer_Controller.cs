@@ -20,7 +20,7 @@ public class Timer_Controller : MonoBehaviour
 		// this timer, is destroyed.
 		if (Canvas_GameMode.gamemode != 3)
 		{
-			UnityEngine.Object.Destroy(transform.parent.gameObject);
+			Destroy(transform.parent.gameObject);
 		}
 	}
 	public virtual IEnumerator Time_Start()

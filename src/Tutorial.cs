@@ -21,7 +21,7 @@ public class Tutorial : MonoBehaviour
 		if (Input.GetMouseButton(0))
 		{
 			Controller.can_play = true;
-			UnityEngine.Object.Destroy(gameObject);
+			Destroy(gameObject);
 		}
 		if (turn == 0)
 		{

@@ -81,7 +81,7 @@ public class Vehicle_Creator : MonoBehaviour
 			GameObject vehicle;
 			// Random.Range with int bounds excludes the upper bound, so object_qty must not exceed
 			// the array length.
-			vehicle = UnityEngine.Object.Instantiate<GameObject>(@object[UnityEngine.Random.Range(0, object_qty)]);
+			vehicle = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
 			float x;
 			x = transform.position.x;
 			Vector3 vehicle_position;

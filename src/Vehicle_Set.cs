@@ -33,7 +33,7 @@ public class Vehicle_Set : MonoBehaviour
 				GameObject vehicle_set;
 				// object_qty must not exceed the array length, since the upper bound of the
 				// integer range is exclusive.
-				vehicle_set = UnityEngine.Object.Instantiate<GameObject>(@object[UnityEngine.Random.Range(0, object_qty)]);
+				vehicle_set = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
 				float z;
 				z = transform.position.z;
 				Vector3 set_position;

@@ -26,7 +26,7 @@ public class Vehicle_Set_Child : MonoBehaviour
 		{
 			GameObject vehicle;
 			// The spawned vehicle takes the marker's x and z and keeps the prefab's own y.
-			vehicle = UnityEngine.Object.Instantiate<GameObject>(@object[UnityEngine.Random.Range(0, object_qty)]);
+			vehicle = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
 			float x;
 			x = transform.position.x;
 			Vector3 vehicle_position;

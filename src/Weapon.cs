@@ -42,14 +42,14 @@ public class Weapon : MonoBehaviour
 	public virtual void Shoot_01()
 	{
 		GameObject shot;
-		shot = UnityEngine.Object.Instantiate<GameObject>(bullet);
+		shot = Instantiate(bullet);
 		shot.transform.position = transform.position;
 		shot.transform.rotation = transform.rotation;
 	}
 	public virtual void Shoot_02()
 	{
 		GameObject shot;
-		shot = UnityEngine.Object.Instantiate<GameObject>(bullet);
+		shot = Instantiate(bullet);
 		shot.transform.position = transform.position;
 		shot.transform.rotation = transform.rotation;
 	}

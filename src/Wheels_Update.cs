@@ -32,7 +32,7 @@ public class Wheels_Update : MonoBehaviour
             // than a blank wheel.
             if (Controller.player_object_01_wheel == 1)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                GetComponent<Renderer>().material.mainTexture = wheel_01;
             }
 
             // As with the vehicle checks, these are separate ifs on one value, so at most one
@@ -40,49 +40,49 @@ public class Wheels_Update : MonoBehaviour
             // was never assigned, null is written as the main texture.
             if (Controller.player_object_01_wheel == 2)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                GetComponent<Renderer>().material.mainTexture = wheel_02;
             }
 
             if (Controller.player_object_01_wheel == 3)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                GetComponent<Renderer>().material.mainTexture = wheel_03;
             }
 
             if (Controller.player_object_01_wheel == 4)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                GetComponent<Renderer>().material.mainTexture = wheel_04;
             }
 
             if (Controller.player_object_01_wheel == 5)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                GetComponent<Renderer>().material.mainTexture = wheel_05;
             }
 
             if (Controller.player_object_01_wheel == 6)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                GetComponent<Renderer>().material.mainTexture = wheel_06;
             }
 
             if (Controller.player_object_01_wheel == 7)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                GetComponent<Renderer>().material.mainTexture = wheel_07;
             }
 
             if (Controller.player_object_01_wheel == 8)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                GetComponent<Renderer>().material.mainTexture = wheel_08;
             }
 
             if (Controller.player_object_01_wheel == 9)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                GetComponent<Renderer>().material.mainTexture = wheel_09;
             }
 
             // 10 is the highest design this block handles. Supporting another design needs a new
             // field and a new branch in every vehicle block, in both Start and Update.
             if (Controller.player_object_01_wheel == 10)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                GetComponent<Renderer>().material.mainTexture = wheel_10;
             }
         }
 
@@ -94,52 +94,52 @@ public class Wheels_Update : MonoBehaviour
             // actually matches.
             if (Controller.player_object_02_wheel == 1)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                GetComponent<Renderer>().material.mainTexture = wheel_01;
             }
 
             if (Controller.player_object_02_wheel == 2)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                GetComponent<Renderer>().material.mainTexture = wheel_02;
             }
 
             if (Controller.player_object_02_wheel == 3)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                GetComponent<Renderer>().material.mainTexture = wheel_03;
             }
 
             if (Controller.player_object_02_wheel == 4)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                GetComponent<Renderer>().material.mainTexture = wheel_04;
             }
 
             if (Controller.player_object_02_wheel == 5)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                GetComponent<Renderer>().material.mainTexture = wheel_05;
             }
 
             if (Controller.player_object_02_wheel == 6)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                GetComponent<Renderer>().material.mainTexture = wheel_06;
             }
 
             if (Controller.player_object_02_wheel == 7)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                GetComponent<Renderer>().material.mainTexture = wheel_07;
             }
 
             if (Controller.player_object_02_wheel == 8)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                GetComponent<Renderer>().material.mainTexture = wheel_08;
             }
 
             if (Controller.player_object_02_wheel == 9)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                GetComponent<Renderer>().material.mainTexture = wheel_09;
             }
 
             if (Controller.player_object_02_wheel == 10)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                GetComponent<Renderer>().material.mainTexture = wheel_10;
             }
         }
 
@@ -148,52 +148,52 @@ public class Wheels_Update : MonoBehaviour
         {
             if (Controller.player_object_03_wheel == 1)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                GetComponent<Renderer>().material.mainTexture = wheel_01;
             }
 
             if (Controller.player_object_03_wheel == 2)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                GetComponent<Renderer>().material.mainTexture = wheel_02;
             }
 
             if (Controller.player_object_03_wheel == 3)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                GetComponent<Renderer>().material.mainTexture = wheel_03;
             }
 
             if (Controller.player_object_03_wheel == 4)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                GetComponent<Renderer>().material.mainTexture = wheel_04;
             }
 
             if (Controller.player_object_03_wheel == 5)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                GetComponent<Renderer>().material.mainTexture = wheel_05;
             }
 
             if (Controller.player_object_03_wheel == 6)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                GetComponent<Renderer>().material.mainTexture = wheel_06;
             }
 
             if (Controller.player_object_03_wheel == 7)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                GetComponent<Renderer>().material.mainTexture = wheel_07;
             }
 
             if (Controller.player_object_03_wheel == 8)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                GetComponent<Renderer>().material.mainTexture = wheel_08;
             }
 
             if (Controller.player_object_03_wheel == 9)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                GetComponent<Renderer>().material.mainTexture = wheel_09;
             }
 
             if (Controller.player_object_03_wheel == 10)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                GetComponent<Renderer>().material.mainTexture = wheel_10;
             }
         }
 
@@ -202,52 +202,52 @@ public class Wheels_Update : MonoBehaviour
         {
             if (Controller.player_object_04_wheel == 1)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                GetComponent<Renderer>().material.mainTexture = wheel_01;
             }
 
             if (Controller.player_object_04_wheel == 2)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                GetComponent<Renderer>().material.mainTexture = wheel_02;
             }
 
             if (Controller.player_object_04_wheel == 3)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                GetComponent<Renderer>().material.mainTexture = wheel_03;
             }
 
             if (Controller.player_object_04_wheel == 4)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                GetComponent<Renderer>().material.mainTexture = wheel_04;
             }
 
             if (Controller.player_object_04_wheel == 5)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                GetComponent<Renderer>().material.mainTexture = wheel_05;
             }
 
             if (Controller.player_object_04_wheel == 6)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                GetComponent<Renderer>().material.mainTexture = wheel_06;
             }
 
             if (Controller.player_object_04_wheel == 7)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                GetComponent<Renderer>().material.mainTexture = wheel_07;
             }
 
             if (Controller.player_object_04_wheel == 8)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                GetComponent<Renderer>().material.mainTexture = wheel_08;
             }
 
             if (Controller.player_object_04_wheel == 9)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                GetComponent<Renderer>().material.mainTexture = wheel_09;
             }
 
             if (Controller.player_object_04_wheel == 10)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                GetComponent<Renderer>().material.mainTexture = wheel_10;
             }
         }
 
@@ -256,52 +256,52 @@ public class Wheels_Update : MonoBehaviour
         {
             if (Controller.player_object_05_wheel == 1)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                GetComponent<Renderer>().material.mainTexture = wheel_01;
             }
 
             if (Controller.player_object_05_wheel == 2)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                GetComponent<Renderer>().material.mainTexture = wheel_02;
             }
 
             if (Controller.player_object_05_wheel == 3)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                GetComponent<Renderer>().material.mainTexture = wheel_03;
             }
 
             if (Controller.player_object_05_wheel == 4)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                GetComponent<Renderer>().material.mainTexture = wheel_04;
             }
 
             if (Controller.player_object_05_wheel == 5)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                GetComponent<Renderer>().material.mainTexture = wheel_05;
             }
 
             if (Controller.player_object_05_wheel == 6)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                GetComponent<Renderer>().material.mainTexture = wheel_06;
             }
 
             if (Controller.player_object_05_wheel == 7)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                GetComponent<Renderer>().material.mainTexture = wheel_07;
             }
 
             if (Controller.player_object_05_wheel == 8)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                GetComponent<Renderer>().material.mainTexture = wheel_08;
             }
 
             if (Controller.player_object_05_wheel == 9)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                GetComponent<Renderer>().material.mainTexture = wheel_09;
             }
 
             if (Controller.player_object_05_wheel == 10)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                GetComponent<Renderer>().material.mainTexture = wheel_10;
             }
         }
 
@@ -310,52 +310,52 @@ public class Wheels_Update : MonoBehaviour
         {
             if (Controller.player_object_06_wheel == 1)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                GetComponent<Renderer>().material.mainTexture = wheel_01;
             }
 
             if (Controller.player_object_06_wheel == 2)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                GetComponent<Renderer>().material.mainTexture = wheel_02;
             }
 
             if (Controller.player_object_06_wheel == 3)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                GetComponent<Renderer>().material.mainTexture = wheel_03;
             }
 
             if (Controller.player_object_06_wheel == 4)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                GetComponent<Renderer>().material.mainTexture = wheel_04;
             }
 
             if (Controller.player_object_06_wheel == 5)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                GetComponent<Renderer>().material.mainTexture = wheel_05;
             }
 
             if (Controller.player_object_06_wheel == 6)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                GetComponent<Renderer>().material.mainTexture = wheel_06;
             }
 
             if (Controller.player_object_06_wheel == 7)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                GetComponent<Renderer>().material.mainTexture = wheel_07;
             }
 
             if (Controller.player_object_06_wheel == 8)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                GetComponent<Renderer>().material.mainTexture = wheel_08;
             }
 
             if (Controller.player_object_06_wheel == 9)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                GetComponent<Renderer>().material.mainTexture = wheel_09;
             }
 
             if (Controller.player_object_06_wheel == 10)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                GetComponent<Renderer>().material.mainTexture = wheel_10;
             }
         }
 
@@ -364,52 +364,52 @@ public class Wheels_Update : MonoBehaviour
         {
             if (Controller.player_object_07_wheel == 1)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                GetComponent<Renderer>().material.mainTexture = wheel_01;
             }
 
             if (Controller.player_object_07_wheel == 2)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                GetComponent<Renderer>().material.mainTexture = wheel_02;
             }
 
             if (Controller.player_object_07_wheel == 3)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                GetComponent<Renderer>().material.mainTexture = wheel_03;
             }
 
             if (Controller.player_object_07_wheel == 4)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                GetComponent<Renderer>().material.mainTexture = wheel_04;
             }
 
             if (Controller.player_object_07_wheel == 5)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                GetComponent<Renderer>().material.mainTexture = wheel_05;
             }
 
             if (Controller.player_object_07_wheel == 6)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                GetComponent<Renderer>().material.mainTexture = wheel_06;
             }
 
             if (Controller.player_object_07_wheel == 7)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                GetComponent<Renderer>().material.mainTexture = wheel_07;
             }
 
             if (Controller.player_object_07_wheel == 8)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                GetComponent<Renderer>().material.mainTexture = wheel_08;
             }
 
             if (Controller.player_object_07_wheel == 9)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                GetComponent<Renderer>().material.mainTexture = wheel_09;
             }
 
             if (Controller.player_object_07_wheel == 10)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                GetComponent<Renderer>().material.mainTexture = wheel_10;
             }
         }
 
@@ -418,52 +418,52 @@ public class Wheels_Update : MonoBehaviour
         {
             if (Controller.player_object_08_wheel == 1)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                GetComponent<Renderer>().material.mainTexture = wheel_01;
             }
 
             if (Controller.player_object_08_wheel == 2)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                GetComponent<Renderer>().material.mainTexture = wheel_02;
             }
 
             if (Controller.player_object_08_wheel == 3)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                GetComponent<Renderer>().material.mainTexture = wheel_03;
             }
 
             if (Controller.player_object_08_wheel == 4)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                GetComponent<Renderer>().material.mainTexture = wheel_04;
             }
 
             if (Controller.player_object_08_wheel == 5)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                GetComponent<Renderer>().material.mainTexture = wheel_05;
             }
 
             if (Controller.player_object_08_wheel == 6)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                GetComponent<Renderer>().material.mainTexture = wheel_06;
             }
 
             if (Controller.player_object_08_wheel == 7)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                GetComponent<Renderer>().material.mainTexture = wheel_07;
             }
 
             if (Controller.player_object_08_wheel == 8)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                GetComponent<Renderer>().material.mainTexture = wheel_08;
             }
 
             if (Controller.player_object_08_wheel == 9)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                GetComponent<Renderer>().material.mainTexture = wheel_09;
             }
 
             if (Controller.player_object_08_wheel == 10)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                GetComponent<Renderer>().material.mainTexture = wheel_10;
             }
         }
 
@@ -472,52 +472,52 @@ public class Wheels_Update : MonoBehaviour
         {
             if (Controller.player_object_09_wheel == 1)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                GetComponent<Renderer>().material.mainTexture = wheel_01;
             }
 
             if (Controller.player_object_09_wheel == 2)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                GetComponent<Renderer>().material.mainTexture = wheel_02;
             }
 
             if (Controller.player_object_09_wheel == 3)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                GetComponent<Renderer>().material.mainTexture = wheel_03;
             }
 
             if (Controller.player_object_09_wheel == 4)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                GetComponent<Renderer>().material.mainTexture = wheel_04;
             }
 
             if (Controller.player_object_09_wheel == 5)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                GetComponent<Renderer>().material.mainTexture = wheel_05;
             }
 
             if (Controller.player_object_09_wheel == 6)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                GetComponent<Renderer>().material.mainTexture = wheel_06;
             }
 
             if (Controller.player_object_09_wheel == 7)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                GetComponent<Renderer>().material.mainTexture = wheel_07;
             }
 
             if (Controller.player_object_09_wheel == 8)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                GetComponent<Renderer>().material.mainTexture = wheel_08;
             }
 
             if (Controller.player_object_09_wheel == 9)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                GetComponent<Renderer>().material.mainTexture = wheel_09;
             }
 
             if (Controller.player_object_09_wheel == 10)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                GetComponent<Renderer>().material.mainTexture = wheel_10;
             }
         }
 
@@ -527,52 +527,52 @@ public class Wheels_Update : MonoBehaviour
         {
             if (Controller.player_object_10_wheel == 1)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                GetComponent<Renderer>().material.mainTexture = wheel_01;
             }
 
             if (Controller.player_object_10_wheel == 2)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                GetComponent<Renderer>().material.mainTexture = wheel_02;
             }
 
             if (Controller.player_object_10_wheel == 3)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                GetComponent<Renderer>().material.mainTexture = wheel_03;
             }
 
             if (Controller.player_object_10_wheel == 4)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                GetComponent<Renderer>().material.mainTexture = wheel_04;
             }
 
             if (Controller.player_object_10_wheel == 5)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                GetComponent<Renderer>().material.mainTexture = wheel_05;
             }
 
             if (Controller.player_object_10_wheel == 6)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                GetComponent<Renderer>().material.mainTexture = wheel_06;
             }
 
             if (Controller.player_object_10_wheel == 7)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                GetComponent<Renderer>().material.mainTexture = wheel_07;
             }
 
             if (Controller.player_object_10_wheel == 8)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                GetComponent<Renderer>().material.mainTexture = wheel_08;
             }
 
             if (Controller.player_object_10_wheel == 9)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                GetComponent<Renderer>().material.mainTexture = wheel_09;
             }
 
             if (Controller.player_object_10_wheel == 10)
             {
-                ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                GetComponent<Renderer>().material.mainTexture = wheel_10;
             }
         }
     }
@@ -598,52 +598,52 @@ public class Wheels_Update : MonoBehaviour
                 // changed by this assignment.
                 if (Controller.player_object_01_wheel == 1)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                    GetComponent<Renderer>().material.mainTexture = wheel_01;
                 }
 
                 if (Controller.player_object_01_wheel == 2)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                    GetComponent<Renderer>().material.mainTexture = wheel_02;
                 }
 
                 if (Controller.player_object_01_wheel == 3)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                    GetComponent<Renderer>().material.mainTexture = wheel_03;
                 }
 
                 if (Controller.player_object_01_wheel == 4)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                    GetComponent<Renderer>().material.mainTexture = wheel_04;
                 }
 
                 if (Controller.player_object_01_wheel == 5)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                    GetComponent<Renderer>().material.mainTexture = wheel_05;
                 }
 
                 if (Controller.player_object_01_wheel == 6)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                    GetComponent<Renderer>().material.mainTexture = wheel_06;
                 }
 
                 if (Controller.player_object_01_wheel == 7)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                    GetComponent<Renderer>().material.mainTexture = wheel_07;
                 }
 
                 if (Controller.player_object_01_wheel == 8)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                    GetComponent<Renderer>().material.mainTexture = wheel_08;
                 }
 
                 if (Controller.player_object_01_wheel == 9)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                    GetComponent<Renderer>().material.mainTexture = wheel_09;
                 }
 
                 if (Controller.player_object_01_wheel == 10)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                    GetComponent<Renderer>().material.mainTexture = wheel_10;
                 }
             }
 
@@ -653,52 +653,52 @@ public class Wheels_Update : MonoBehaviour
             {
                 if (Controller.player_object_02_wheel == 1)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                    GetComponent<Renderer>().material.mainTexture = wheel_01;
                 }
 
                 if (Controller.player_object_02_wheel == 2)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                    GetComponent<Renderer>().material.mainTexture = wheel_02;
                 }
 
                 if (Controller.player_object_02_wheel == 3)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                    GetComponent<Renderer>().material.mainTexture = wheel_03;
                 }
 
                 if (Controller.player_object_02_wheel == 4)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                    GetComponent<Renderer>().material.mainTexture = wheel_04;
                 }
 
                 if (Controller.player_object_02_wheel == 5)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                    GetComponent<Renderer>().material.mainTexture = wheel_05;
                 }
 
                 if (Controller.player_object_02_wheel == 6)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                    GetComponent<Renderer>().material.mainTexture = wheel_06;
                 }
 
                 if (Controller.player_object_02_wheel == 7)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                    GetComponent<Renderer>().material.mainTexture = wheel_07;
                 }
 
                 if (Controller.player_object_02_wheel == 8)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                    GetComponent<Renderer>().material.mainTexture = wheel_08;
                 }
 
                 if (Controller.player_object_02_wheel == 9)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                    GetComponent<Renderer>().material.mainTexture = wheel_09;
                 }
 
                 if (Controller.player_object_02_wheel == 10)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                    GetComponent<Renderer>().material.mainTexture = wheel_10;
                 }
             }
 
@@ -708,52 +708,52 @@ public class Wheels_Update : MonoBehaviour
             {
                 if (Controller.player_object_03_wheel == 1)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                    GetComponent<Renderer>().material.mainTexture = wheel_01;
                 }
 
                 if (Controller.player_object_03_wheel == 2)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                    GetComponent<Renderer>().material.mainTexture = wheel_02;
                 }
 
                 if (Controller.player_object_03_wheel == 3)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                    GetComponent<Renderer>().material.mainTexture = wheel_03;
                 }
 
                 if (Controller.player_object_03_wheel == 4)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                    GetComponent<Renderer>().material.mainTexture = wheel_04;
                 }
 
                 if (Controller.player_object_03_wheel == 5)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                    GetComponent<Renderer>().material.mainTexture = wheel_05;
                 }
 
                 if (Controller.player_object_03_wheel == 6)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                    GetComponent<Renderer>().material.mainTexture = wheel_06;
                 }
 
                 if (Controller.player_object_03_wheel == 7)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                    GetComponent<Renderer>().material.mainTexture = wheel_07;
                 }
 
                 if (Controller.player_object_03_wheel == 8)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                    GetComponent<Renderer>().material.mainTexture = wheel_08;
                 }
 
                 if (Controller.player_object_03_wheel == 9)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                    GetComponent<Renderer>().material.mainTexture = wheel_09;
                 }
 
                 if (Controller.player_object_03_wheel == 10)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                    GetComponent<Renderer>().material.mainTexture = wheel_10;
                 }
             }
 
@@ -762,52 +762,52 @@ public class Wheels_Update : MonoBehaviour
             {
                 if (Controller.player_object_04_wheel == 1)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                    GetComponent<Renderer>().material.mainTexture = wheel_01;
                 }
 
                 if (Controller.player_object_04_wheel == 2)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                    GetComponent<Renderer>().material.mainTexture = wheel_02;
                 }
 
                 if (Controller.player_object_04_wheel == 3)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                    GetComponent<Renderer>().material.mainTexture = wheel_03;
                 }
 
                 if (Controller.player_object_04_wheel == 4)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                    GetComponent<Renderer>().material.mainTexture = wheel_04;
                 }
 
                 if (Controller.player_object_04_wheel == 5)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                    GetComponent<Renderer>().material.mainTexture = wheel_05;
                 }
 
                 if (Controller.player_object_04_wheel == 6)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                    GetComponent<Renderer>().material.mainTexture = wheel_06;
                 }
 
                 if (Controller.player_object_04_wheel == 7)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                    GetComponent<Renderer>().material.mainTexture = wheel_07;
                 }
 
                 if (Controller.player_object_04_wheel == 8)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                    GetComponent<Renderer>().material.mainTexture = wheel_08;
                 }
 
                 if (Controller.player_object_04_wheel == 9)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                    GetComponent<Renderer>().material.mainTexture = wheel_09;
                 }
 
                 if (Controller.player_object_04_wheel == 10)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                    GetComponent<Renderer>().material.mainTexture = wheel_10;
                 }
             }
 
@@ -816,52 +816,52 @@ public class Wheels_Update : MonoBehaviour
             {
                 if (Controller.player_object_05_wheel == 1)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                    GetComponent<Renderer>().material.mainTexture = wheel_01;
                 }
 
                 if (Controller.player_object_05_wheel == 2)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                    GetComponent<Renderer>().material.mainTexture = wheel_02;
                 }
 
                 if (Controller.player_object_05_wheel == 3)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                    GetComponent<Renderer>().material.mainTexture = wheel_03;
                 }
 
                 if (Controller.player_object_05_wheel == 4)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                    GetComponent<Renderer>().material.mainTexture = wheel_04;
                 }
 
                 if (Controller.player_object_05_wheel == 5)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                    GetComponent<Renderer>().material.mainTexture = wheel_05;
                 }
 
                 if (Controller.player_object_05_wheel == 6)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                    GetComponent<Renderer>().material.mainTexture = wheel_06;
                 }
 
                 if (Controller.player_object_05_wheel == 7)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                    GetComponent<Renderer>().material.mainTexture = wheel_07;
                 }
 
                 if (Controller.player_object_05_wheel == 8)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                    GetComponent<Renderer>().material.mainTexture = wheel_08;
                 }
 
                 if (Controller.player_object_05_wheel == 9)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                    GetComponent<Renderer>().material.mainTexture = wheel_09;
                 }
 
                 if (Controller.player_object_05_wheel == 10)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                    GetComponent<Renderer>().material.mainTexture = wheel_10;
                 }
             }
 
@@ -870,52 +870,52 @@ public class Wheels_Update : MonoBehaviour
             {
                 if (Controller.player_object_06_wheel == 1)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                    GetComponent<Renderer>().material.mainTexture = wheel_01;
                 }
 
                 if (Controller.player_object_06_wheel == 2)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                    GetComponent<Renderer>().material.mainTexture = wheel_02;
                 }
 
                 if (Controller.player_object_06_wheel == 3)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                    GetComponent<Renderer>().material.mainTexture = wheel_03;
                 }
 
                 if (Controller.player_object_06_wheel == 4)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                    GetComponent<Renderer>().material.mainTexture = wheel_04;
                 }
 
                 if (Controller.player_object_06_wheel == 5)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                    GetComponent<Renderer>().material.mainTexture = wheel_05;
                 }
 
                 if (Controller.player_object_06_wheel == 6)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                    GetComponent<Renderer>().material.mainTexture = wheel_06;
                 }
 
                 if (Controller.player_object_06_wheel == 7)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                    GetComponent<Renderer>().material.mainTexture = wheel_07;
                 }
 
                 if (Controller.player_object_06_wheel == 8)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                    GetComponent<Renderer>().material.mainTexture = wheel_08;
                 }
 
                 if (Controller.player_object_06_wheel == 9)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                    GetComponent<Renderer>().material.mainTexture = wheel_09;
                 }
 
                 if (Controller.player_object_06_wheel == 10)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                    GetComponent<Renderer>().material.mainTexture = wheel_10;
                 }
             }
 
@@ -924,52 +924,52 @@ public class Wheels_Update : MonoBehaviour
             {
                 if (Controller.player_object_07_wheel == 1)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                    GetComponent<Renderer>().material.mainTexture = wheel_01;
                 }
 
                 if (Controller.player_object_07_wheel == 2)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                    GetComponent<Renderer>().material.mainTexture = wheel_02;
                 }
 
                 if (Controller.player_object_07_wheel == 3)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                    GetComponent<Renderer>().material.mainTexture = wheel_03;
                 }
 
                 if (Controller.player_object_07_wheel == 4)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                    GetComponent<Renderer>().material.mainTexture = wheel_04;
                 }
 
                 if (Controller.player_object_07_wheel == 5)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                    GetComponent<Renderer>().material.mainTexture = wheel_05;
                 }
 
                 if (Controller.player_object_07_wheel == 6)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                    GetComponent<Renderer>().material.mainTexture = wheel_06;
                 }
 
                 if (Controller.player_object_07_wheel == 7)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                    GetComponent<Renderer>().material.mainTexture = wheel_07;
                 }
 
                 if (Controller.player_object_07_wheel == 8)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                    GetComponent<Renderer>().material.mainTexture = wheel_08;
                 }
 
                 if (Controller.player_object_07_wheel == 9)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                    GetComponent<Renderer>().material.mainTexture = wheel_09;
                 }
 
                 if (Controller.player_object_07_wheel == 10)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                    GetComponent<Renderer>().material.mainTexture = wheel_10;
                 }
             }
 
@@ -978,52 +978,52 @@ public class Wheels_Update : MonoBehaviour
             {
                 if (Controller.player_object_08_wheel == 1)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                    GetComponent<Renderer>().material.mainTexture = wheel_01;
                 }
 
                 if (Controller.player_object_08_wheel == 2)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                    GetComponent<Renderer>().material.mainTexture = wheel_02;
                 }
 
                 if (Controller.player_object_08_wheel == 3)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                    GetComponent<Renderer>().material.mainTexture = wheel_03;
                 }
 
                 if (Controller.player_object_08_wheel == 4)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                    GetComponent<Renderer>().material.mainTexture = wheel_04;
                 }
 
                 if (Controller.player_object_08_wheel == 5)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                    GetComponent<Renderer>().material.mainTexture = wheel_05;
                 }
 
                 if (Controller.player_object_08_wheel == 6)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                    GetComponent<Renderer>().material.mainTexture = wheel_06;
                 }
 
                 if (Controller.player_object_08_wheel == 7)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                    GetComponent<Renderer>().material.mainTexture = wheel_07;
                 }
 
                 if (Controller.player_object_08_wheel == 8)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                    GetComponent<Renderer>().material.mainTexture = wheel_08;
                 }
 
                 if (Controller.player_object_08_wheel == 9)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                    GetComponent<Renderer>().material.mainTexture = wheel_09;
                 }
 
                 if (Controller.player_object_08_wheel == 10)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                    GetComponent<Renderer>().material.mainTexture = wheel_10;
                 }
             }
 
@@ -1032,52 +1032,52 @@ public class Wheels_Update : MonoBehaviour
             {
                 if (Controller.player_object_09_wheel == 1)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                    GetComponent<Renderer>().material.mainTexture = wheel_01;
                 }
 
                 if (Controller.player_object_09_wheel == 2)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                    GetComponent<Renderer>().material.mainTexture = wheel_02;
                 }
 
                 if (Controller.player_object_09_wheel == 3)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                    GetComponent<Renderer>().material.mainTexture = wheel_03;
                 }
 
                 if (Controller.player_object_09_wheel == 4)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                    GetComponent<Renderer>().material.mainTexture = wheel_04;
                 }
 
                 if (Controller.player_object_09_wheel == 5)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                    GetComponent<Renderer>().material.mainTexture = wheel_05;
                 }
 
                 if (Controller.player_object_09_wheel == 6)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                    GetComponent<Renderer>().material.mainTexture = wheel_06;
                 }
 
                 if (Controller.player_object_09_wheel == 7)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                    GetComponent<Renderer>().material.mainTexture = wheel_07;
                 }
 
                 if (Controller.player_object_09_wheel == 8)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                    GetComponent<Renderer>().material.mainTexture = wheel_08;
                 }
 
                 if (Controller.player_object_09_wheel == 9)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                    GetComponent<Renderer>().material.mainTexture = wheel_09;
                 }
 
                 if (Controller.player_object_09_wheel == 10)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                    GetComponent<Renderer>().material.mainTexture = wheel_10;
                 }
             }
 
@@ -1089,52 +1089,52 @@ public class Wheels_Update : MonoBehaviour
                 // the last design shown.
                 if (Controller.player_object_10_wheel == 1)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_01;
+                    GetComponent<Renderer>().material.mainTexture = wheel_01;
                 }
 
                 if (Controller.player_object_10_wheel == 2)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_02;
+                    GetComponent<Renderer>().material.mainTexture = wheel_02;
                 }
 
                 if (Controller.player_object_10_wheel == 3)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_03;
+                    GetComponent<Renderer>().material.mainTexture = wheel_03;
                 }
 
                 if (Controller.player_object_10_wheel == 4)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_04;
+                    GetComponent<Renderer>().material.mainTexture = wheel_04;
                 }
 
                 if (Controller.player_object_10_wheel == 5)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_05;
+                    GetComponent<Renderer>().material.mainTexture = wheel_05;
                 }
 
                 if (Controller.player_object_10_wheel == 6)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_06;
+                    GetComponent<Renderer>().material.mainTexture = wheel_06;
                 }
 
                 if (Controller.player_object_10_wheel == 7)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_07;
+                    GetComponent<Renderer>().material.mainTexture = wheel_07;
                 }
 
                 if (Controller.player_object_10_wheel == 8)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_08;
+                    GetComponent<Renderer>().material.mainTexture = wheel_08;
                 }
 
                 if (Controller.player_object_10_wheel == 9)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_09;
+                    GetComponent<Renderer>().material.mainTexture = wheel_09;
                 }
 
                 if (Controller.player_object_10_wheel == 10)
                 {
-                    ((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture = wheel_10;
+                    GetComponent<Renderer>().material.mainTexture = wheel_10;
                 }
             }
         }
