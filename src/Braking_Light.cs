@@ -9,11 +9,10 @@ public class Braking_Light : MonoBehaviour
 
 	void Update ()
 	{
-		bool y = true;
 		// Shown only while the player is braking.
-		if (Player.braking == y)
+		if (Player.braking)
 			gameObject.GetComponent<Renderer> ().enabled = true;
-		if (Player.braking != true)
+		if (!Player.braking)
 			gameObject.GetComponent<Renderer> ().enabled = false;
 
 	}

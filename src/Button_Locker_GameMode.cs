@@ -240,7 +240,7 @@ public class Button_Locker_GameMode : MonoBehaviour
     public virtual void Unlock()
     {
         // Buying is allowed when money equals price exactly, leaving a balance of 0.
-        if (!(Controller.money < price))
+        if (Controller.money >= price)
         {
             // Price is a float, so the subtraction is done in float and truncated back to int;
             // with 10000 coins and price 10000 the result is 0.

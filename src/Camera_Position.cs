@@ -30,8 +30,7 @@ public class Camera_Position : MonoBehaviour
 
 	public virtual void Change_Camera()
 	{
-		bool flag = camera_position == 0;
-		if (flag)
+		if (camera_position == 0)
 		{
 			camera_position = 1;
 		}
@@ -47,33 +46,23 @@ public class Camera_Position : MonoBehaviour
 	{
 		// Only height and pitch are forced every frame; x, z, yaw and roll keep whatever else sets
 		// them. Values other than 0 or 1 leave the camera alone.
-		bool flag = camera_position == 0;
-		if (flag)
+		if (camera_position == 0)
 		{
-			float y = 20.3f;
-			Vector3 vector = main_camera.transform.position;
-			vector.y = y;
-			Vector3 position = vector;
+			Vector3 position = main_camera.transform.position;
+			position.y = 20.3f;
 			main_camera.transform.position = position;
-			float x = 39.1f;
 			Vector3 eulerAngles = main_camera.transform.eulerAngles;
-			eulerAngles.x = x;
-			Vector3 eulerAngles2 = eulerAngles;
-			main_camera.transform.eulerAngles = eulerAngles2;
+			eulerAngles.x = 39.1f;
+			main_camera.transform.eulerAngles = eulerAngles;
 		}
-		bool flag2 = camera_position == 1;
-		if (flag2)
+		if (camera_position == 1)
 		{
-			float y2 = 10.8f;
-			Vector3 vector2 = main_camera.transform.position;
-			vector2.y = y2;
-			Vector3 position2 = vector2;
-			main_camera.transform.position = position2;
-			float x2 = 25.9f;
-			Vector3 eulerAngles3 = main_camera.transform.eulerAngles;
-			eulerAngles3.x = x2;
-			Vector3 eulerAngles4 = eulerAngles3;
-			main_camera.transform.eulerAngles = eulerAngles4;
+			Vector3 position = main_camera.transform.position;
+			position.y = 10.8f;
+			main_camera.transform.position = position;
+			Vector3 eulerAngles = main_camera.transform.eulerAngles;
+			eulerAngles.x = 25.9f;
+			main_camera.transform.eulerAngles = eulerAngles;
 		}
 	}
 

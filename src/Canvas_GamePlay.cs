@@ -35,7 +35,7 @@ public class Canvas_GamePlay : MonoBehaviour
     public virtual void Pause()
     {
         // Guard so repeated Escape presses do not stack pause menus.
-        if (!(Controller.paused))
+        if (!Controller.paused)
         {
             audio_controller.SendMessage("Audio_Click", SendMessageOptions.DontRequireReceiver);
 

@@ -56,8 +56,7 @@ public class Canvas_Garage : MonoBehaviour
 		Destroy(GameObject.Find("menu_helmet"));
 		if(!GameObject.Find("menu_motos"))
 		{
-			GameObject clone;
-            clone = Instantiate(menu_motos);
+			GameObject clone = Instantiate(menu_motos);
             // Instantiate adds "(Clone)" to the name, so the copy is renamed here. Without this,
             // the GameObject.Find checks in this class would never find it, and every press would
             // add another menu.
@@ -80,8 +79,7 @@ public class Canvas_Garage : MonoBehaviour
 		Destroy(GameObject.Find("menu_helmet"));
 		if(!GameObject.Find("menu_wheels"))
 		{
-			GameObject clone;
-            clone = Instantiate(menu_wheels);
+			GameObject clone = Instantiate(menu_wheels);
             clone.transform.name = "menu_wheels";
             clone.transform.parent = transform;
 		}
@@ -99,8 +97,7 @@ public class Canvas_Garage : MonoBehaviour
 		Destroy(GameObject.Find("menu_wheels"));
 		if(!GameObject.Find("menu_helmet"))
 		{
-			GameObject clone;
-            clone = Instantiate(menu_helmet);
+			GameObject clone = Instantiate(menu_helmet);
             clone.transform.name = "menu_helmet";
             clone.transform.parent = transform;
 		}
@@ -118,8 +115,7 @@ public class Canvas_Garage : MonoBehaviour
 		Destroy(GameObject.Find("menu_helmet"));
 		if(!GameObject.Find("menu_colors"))
 		{
-			GameObject clone;
-            clone = Instantiate(menu_colors);
+			GameObject clone = Instantiate(menu_colors);
             clone.transform.name = "menu_colors";
             clone.transform.parent = transform;
 		}

@@ -29,27 +29,21 @@ public class Challenger_Object : MonoBehaviour
 		// Picks lane 1 to 4; lanes 3 and 4 share the same default x.
 		position = Random.Range (1, 5);
 		if (position == 1) {
-			float x = position_01;
-			transform.position = new Vector3 (x, transform.position.y, transform.position.z);
+			transform.position = new Vector3 (position_01, transform.position.y, transform.position.z);
 		}
 		if (position == 2) {
-			float x = position_02;
-			transform.position = new Vector3 (x, transform.position.y, transform.position.z);
+			transform.position = new Vector3 (position_02, transform.position.y, transform.position.z);
 		}
 		if (position == 3) {
-			float x = position_03;
-			transform.position = new Vector3 (x, transform.position.y, transform.position.z);
+			transform.position = new Vector3 (position_03, transform.position.y, transform.position.z);
 		}
 		if (position == 4) {
-			float x = position_04;
-			transform.position = new Vector3 (x, transform.position.y, transform.position.z);
+			transform.position = new Vector3 (position_04, transform.position.y, transform.position.z);
 		}
 		// object_qty must not exceed the prefab array length or the index goes out of range.
 		player_object_clone = Instantiate (player_object_prefab [Random.Range (0, object_qty)]);
-		float c1 = transform.position.x;
-		player_object_clone.transform.position = new Vector3 (c1, player_object_clone.transform.position.y, player_object_clone.transform.position.z);
-		float c2 = transform.position.z;
-		player_object_clone.transform.position = new Vector3 (player_object_clone.transform.position.x, player_object_clone.transform.position.y, c2);
+		player_object_clone.transform.position = new Vector3 (transform.position.x, player_object_clone.transform.position.y, player_object_clone.transform.position.z);
+		player_object_clone.transform.position = new Vector3 (player_object_clone.transform.position.x, player_object_clone.transform.position.y, transform.position.z);
 		// Parenting after placement keeps the clone at the lane position already set in world
 		// space.
 		player_object_clone.transform.parent = this.transform;

@@ -22,8 +22,7 @@ public class Destroy_AfterSurpass : MonoBehaviour
 	{
 		// Destroyed once more than distance behind the player on z. With player z 100 and distance
 		// 80, that happens below z 20.
-		bool flag = !(transform.position.z >= player.transform.position.z - distance);
-		if (flag)
+		if (transform.position.z < player.transform.position.z - distance)
 		{
 			Destroy(gameObject);
 		}

@@ -30,16 +30,12 @@ public class Level : MonoBehaviour
 		if (transform.position.z < player.transform.position.z + 200 && can_create && !level_created)
 		{
 			level_created = true;
-			GameObject next_level;
 			// level_qty must not exceed the array length; the integer upper bound is exclusive.
-			next_level = Instantiate(level[UnityEngine.Random.Range(0, level_qty)]);
-			float next_z;
+			GameObject next_level = Instantiate(level[UnityEngine.Random.Range(0, level_qty)]);
+			Vector3 next_level_position = next_level.transform.position;
 			// Sections are spaced by distance, so it must match the section's length to avoid gaps
 			// or overlap.
-			next_z = transform.position.z + distance;
-			Vector3 next_level_position;
-			next_level_position = next_level.transform.position;
-			next_level_position.z = next_z;
+			next_level_position.z = transform.position.z + distance;
 			next_level.transform.position = next_level_position;
 		}
 		if (mainmenu)

@@ -42,7 +42,7 @@ public class Mission_Moto : MonoBehaviour
 
         // Past x = 300 (five sixths of the goal) the finish line is spawned once, 600 units ahead
         // of the player.
-        if (!(GetComponent<RectTransform>().anchoredPosition.x <= 300) && !(complete))
+        if (GetComponent<RectTransform>().anchoredPosition.x > 300 && !complete)
         {
             complete = true;
 

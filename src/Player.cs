@@ -271,17 +271,15 @@ public class Player : MonoBehaviour
             {
                 // X is kept within [limit_left, limit_right], by default [-23, 28]. The range is
                 // not centred on 0.
-                int limit_right_x = limit_right;
                 Vector3 limit_right_position = transform.position;
-                limit_right_position.x = limit_right_x;
+                limit_right_position.x = limit_right;
                 transform.position = limit_right_position;
             }
             //Left
             if (transform.position.x < limit_left)
             {
-                int limit_left_x = limit_left;
                 Vector3 limit_left_position = transform.position;
-                limit_left_position.x = limit_left_x;
+                limit_left_position.x = limit_left;
                 transform.position = limit_left_position;
             }
         }

@@ -33,25 +33,22 @@ public class Raycast : MonoBehaviour
 	public virtual void Update()
 	{
 		// Timers only count down while positive, so they stop at or just below zero.
-		if (!(cooldown <= 0f))
+		if (cooldown > 0f)
 		{
 			cooldown -= Time.deltaTime;
 		}
-		if (!(changeCooldown <= 0f))
+		if (changeCooldown > 0f)
 		{
 			changeCooldown -= Time.deltaTime;
 		}
 		Ray ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-		bool flag = Physics.Raycast(ray, out hit);
 		// With no hit the marker keeps its last position and nothing spawns.
-		if (flag)
+		if (Physics.Raycast(ray, out hit))
 		{
 			moveThis.transform.position = hit.point;
-			bool flag2 = Input.GetMouseButton(0);
-			if (flag2)
+			if (Input.GetMouseButton(0))
 			{
-				bool flag3 = !(cooldown > 0f);
-				if (flag3)
+				if (cooldown <= 0f)
 				{
 					Instantiate(createThis[selected], moveThis.transform.position, moveThis.transform.rotation);
 					// Holding the button spawns at most one object every 0.1 s, about ten per
@@ -60,16 +57,13 @@ public class Raycast : MonoBehaviour
 				}
 			}
 		}
-		bool flag4 = Input.GetKeyDown("space");
-		if (flag4)
+		if (Input.GetKeyDown("space"))
 		{
-			bool flag5 = !(changeCooldown > 0f);
-			if (flag5)
+			if (changeCooldown <= 0f)
 			{
 				// Space and Up both step forward and wrap past the last entry to 0.
 				selected++;
-				bool flag6 = selected > createThis.Length - 1;
-				if (flag6)
+				if (selected > createThis.Length - 1)
 				{
 					selected = 0;
 				}
@@ -78,15 +72,12 @@ public class Raycast : MonoBehaviour
 				changeCooldown = 0.1f;
 			}
 		}
-		bool flag7 = Input.GetKeyDown(KeyCode.UpArrow);
-		if (flag7)
+		if (Input.GetKeyDown(KeyCode.UpArrow))
 		{
-			bool flag8 = !(changeCooldown > 0f);
-			if (flag8)
+			if (changeCooldown <= 0f)
 			{
 				selected++;
-				bool flag9 = selected > createThis.Length - 1;
-				if (flag9)
+				if (selected > createThis.Length - 1)
 				{
 					selected = 0;
 				}
@@ -94,15 +85,12 @@ public class Raycast : MonoBehaviour
 				changeCooldown = 0.1f;
 			}
 		}
-		bool flag10 = Input.GetKeyDown(KeyCode.DownArrow);
-		if (flag10)
+		if (Input.GetKeyDown(KeyCode.DownArrow))
 		{
-			bool flag11 = !(changeCooldown > 0f);
-			if (flag11)
+			if (changeCooldown <= 0f)
 			{
 				selected--;
-				bool flag12 = selected < 0;
-				if (flag12)
+				if (selected < 0)
 				{
 					// Stepping back from 0 wraps to the last entry.
 					selected = createThis.Length - 1;

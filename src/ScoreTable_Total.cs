@@ -9,7 +9,6 @@ public class ScoreTable_Total : MonoBehaviour
 
 	public void Start()
 	{
-		total = 0;
 		// Adds the four parts of the race result and cuts off any fraction when the sum is cast to
 		// int.
 		total = (int)(Distance_Controller.distance + Controller.score + HighSpeed_Controller.highspeed + WrongWay_Controller.wrongway);

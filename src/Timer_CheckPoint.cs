@@ -23,7 +23,7 @@ public class Timer_CheckPoint : MonoBehaviour
     public virtual void Update()
     {
         // Movement stops only on the paused flag, not on can_play.
-        if (!(Controller.paused))
+        if (!Controller.paused)
         {
             Vector3 moved = transform.position;
             // Moves along -z by full player speed, matching road scroll, unlike the halved

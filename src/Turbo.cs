@@ -14,9 +14,8 @@ public class Turbo : MonoBehaviour
 
 	void Update ()
 	{
-		bool y = true;
 		// Visible only while turbo is on and play is allowed.
-		if (Player.turbo == y && Controller.can_play == y) {
+		if (Player.turbo && Controller.can_play) {
 			GetComponent<Renderer> ().enabled = true;
 		} else {
 			GetComponent<Renderer> ().enabled = false;

@@ -6,9 +6,8 @@ public class Var_Add : MonoBehaviour
 
 	void Start ()
 	{
-		bool y = true;
 		// When full is set this wipes every saved preference before storing the new money total.
-		if (full == y) {
+		if (full) {
 			PlayerPrefs.DeleteAll ();
 			Controller.money = Controller.money + 10000000;
 			PlayerPrefs.SetInt ("money", Controller.money);

@@ -76,23 +76,16 @@ public class Vehicle_Creator : MonoBehaviour
 	public virtual void Create()
 	{
 		// No vehicle is spawned at speed_actual of 80 or below, but the next lane is still picked.
-		if (Controller.can_play && !(Player.speed_actual <= 80))
+		if (Controller.can_play && Player.speed_actual > 80)
 		{
-			GameObject vehicle;
 			// Random.Range with int bounds excludes the upper bound, so object_qty must not exceed
 			// the array length.
-			vehicle = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
-			float x;
-			x = transform.position.x;
-			Vector3 vehicle_position;
-			vehicle_position = vehicle.transform.position;
-			vehicle_position.x = x;
+			GameObject vehicle = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
+			Vector3 vehicle_position = vehicle.transform.position;
+			vehicle_position.x = transform.position.x;
 			vehicle.transform.position = vehicle_position;
-			float z;
-			z = transform.position.z;
-			Vector3 vehicle_position_z;
-			vehicle_position_z = vehicle.transform.position;
-			vehicle_position_z.z = z;
+			Vector3 vehicle_position_z = vehicle.transform.position;
+			vehicle_position_z.z = transform.position.z;
 			vehicle.transform.position = vehicle_position_z;
 		}
 		// Integer range 1 to 4 inclusive; Update applies it to x on the next frame.

@@ -30,15 +30,11 @@ public class Vehicle_Set : MonoBehaviour
 			yield return new WaitForSeconds(UnityEngine.Random.Range(1f, 3f));
 			if (Controller.can_play)
 			{
-				GameObject vehicle_set;
 				// object_qty must not exceed the array length, since the upper bound of the
 				// integer range is exclusive.
-				vehicle_set = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
-				float z;
-				z = transform.position.z;
-				Vector3 set_position;
-				set_position = vehicle_set.transform.position;
-				set_position.z = z;
+				GameObject vehicle_set = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
+				Vector3 set_position = vehicle_set.transform.position;
+				set_position.z = transform.position.z;
 				vehicle_set.transform.position = set_position;
 			}
 		}

@@ -22,22 +22,15 @@ public class Vehicle_Set_Child : MonoBehaviour
 	public virtual void Create()
 	{
 		// Spawns only when Player.speed is above 40; otherwise this child stays empty.
-		if (Controller.can_play && !(Player.speed <= 40))
+		if (Controller.can_play && Player.speed > 40)
 		{
-			GameObject vehicle;
 			// The spawned vehicle takes the marker's x and z and keeps the prefab's own y.
-			vehicle = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
-			float x;
-			x = transform.position.x;
-			Vector3 vehicle_position;
-			vehicle_position = vehicle.transform.position;
-			vehicle_position.x = x;
+			GameObject vehicle = Instantiate(@object[UnityEngine.Random.Range(0, object_qty)]);
+			Vector3 vehicle_position = vehicle.transform.position;
+			vehicle_position.x = transform.position.x;
 			vehicle.transform.position = vehicle_position;
-			float z;
-			z = transform.position.z;
-			Vector3 vehicle_position_z;
-			vehicle_position_z = vehicle.transform.position;
-			vehicle_position_z.z = z;
+			Vector3 vehicle_position_z = vehicle.transform.position;
+			vehicle_position_z.z = transform.position.z;
 			vehicle.transform.position = vehicle_position_z;
 		}
 	}

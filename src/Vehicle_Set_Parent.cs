@@ -25,29 +25,20 @@ public class Vehicle_Set_Parent : MonoBehaviour
 		position = UnityEngine.Random.Range(1, 4);
 		if (position == 1)
 		{
-			float x;
-			x = position_01;
-			Vector3 lane_position;
-			lane_position = transform.position;
-			lane_position.x = x;
+			Vector3 lane_position = transform.position;
+			lane_position.x = position_01;
 			transform.position = lane_position;
 		}
 		if (position == 2)
 		{
-			float x;
-			x = position_02;
-			Vector3 lane_position;
-			lane_position = transform.position;
-			lane_position.x = x;
+			Vector3 lane_position = transform.position;
+			lane_position.x = position_02;
 			transform.position = lane_position;
 		}
 		if (position == 3)
 		{
-			float x;
-			x = position_03;
-			Vector3 lane_position;
-			lane_position = transform.position;
-			lane_position.x = x;
+			Vector3 lane_position = transform.position;
+			lane_position.x = position_03;
 			transform.position = lane_position;
 		}
 	}

@@ -41,15 +41,13 @@ public class Weapon : MonoBehaviour
 	/// </summary>
 	public virtual void Shoot_01()
 	{
-		GameObject shot;
-		shot = Instantiate(bullet);
+		GameObject shot = Instantiate(bullet);
 		shot.transform.position = transform.position;
 		shot.transform.rotation = transform.rotation;
 	}
 	public virtual void Shoot_02()
 	{
-		GameObject shot;
-		shot = Instantiate(bullet);
+		GameObject shot = Instantiate(bullet);
 		shot.transform.position = transform.position;
 		shot.transform.rotation = transform.rotation;
 	}

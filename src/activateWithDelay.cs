@@ -20,8 +20,7 @@ public class activateWithDelay : MonoBehaviour
 		// delayTime keeps growing, so after 2 s by default the object is activated again every
 		// frame.
 		delayTime += Time.deltaTime;
-		bool flag = delayTime > delay;
-		if (flag)
+		if (delayTime > delay)
 		{
 			activateThis.SetActiveRecursively(true);
 		}

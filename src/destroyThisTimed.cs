@@ -16,8 +16,7 @@ public class destroyThisTimed : MonoBehaviour
 	/// </summary>
 	public virtual void Start()
 	{
-		UnityEngine.Object @object = gameObject;
-		Destroy(@object, destroyTime);
+		Destroy(gameObject, destroyTime);
 	}
 
 	public virtual void Update()

@@ -63,18 +63,15 @@ public class moveThisAdvanced : MonoBehaviour
 	public virtual void Update()
 	{
 		// Speeds smaller than speedTreshold snap to zero before force is added.
-		bool flag = Mathf.Abs(translationSpeedX) < speedTreshold;
-		if (flag)
+		if (Mathf.Abs(translationSpeedX) < speedTreshold)
 		{
 			translationSpeedX = 0f;
 		}
-		bool flag2 = Mathf.Abs(translationSpeedY) < speedTreshold;
-		if (flag2)
+		if (Mathf.Abs(translationSpeedY) < speedTreshold)
 		{
 			translationSpeedY = 0f;
 		}
-		bool flag3 = Mathf.Abs(translationSpeedZ) < speedTreshold;
-		if (flag3)
+		if (Mathf.Abs(translationSpeedZ) < speedTreshold)
 		{
 			translationSpeedZ = 0f;
 		}
