@@ -17,12 +17,12 @@ public class RotateObjects : MonoBehaviour
 			transform.Rotate (new Vector3 (rotationSpeed * Time.deltaTime, 0, 0));
 		}
 		if (angle == "Y") {
-			float x = transform.eulerAngles.y + rotationSpeed * Time.deltaTime;
-			transform.eulerAngles = new Vector3 (transform.eulerAngles.x, x, transform.eulerAngles.z);
+			float y = transform.eulerAngles.y + rotationSpeed * Time.deltaTime;
+			transform.eulerAngles = new Vector3 (transform.eulerAngles.x, y, transform.eulerAngles.z);
 		}
 		if (angle == "Z") {
-			float x = transform.eulerAngles.z + rotationSpeed * Time.deltaTime;
-			transform.eulerAngles = new Vector3 (transform.eulerAngles.x, transform.eulerAngles.y, x);
+			float z = transform.eulerAngles.z + rotationSpeed * Time.deltaTime;
+			transform.eulerAngles = new Vector3 (transform.eulerAngles.x, transform.eulerAngles.y, z);
 		}
 	}
 }
