@@ -16,10 +16,6 @@ public class Audio_Controller : MonoBehaviour
 
 	public AudioClip cant;
 
-	public Audio_Controller()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// The object survives scene loads, so these sound calls stay reachable later.
@@ -58,9 +54,5 @@ public class Audio_Controller : MonoBehaviour
 	public virtual void Audio_Cant()
 	{
 		GetComponent<AudioSource>().PlayOneShot(cant);
-	}
-
-	public virtual void Main()
-	{
 	}
 }

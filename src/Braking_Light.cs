@@ -2,11 +2,6 @@ using UnityEngine;
 
 public class Braking_Light : MonoBehaviour
 {
-	public Braking_Light ()
-	{
-
-	}
-
 	void Update ()
 	{
 		// Shown only while the player is braking.

@@ -5,9 +5,6 @@ using UnityEngine.UI;
 [Serializable]
 public class Button_Accelerate : MonoBehaviour
 {
-	public Button_Accelerate()
-	{
-	}
 	public virtual void Start()
 	{
 	}

@@ -5,9 +5,6 @@ using UnityEngine.UI;
 [Serializable]
 public class Button_Shoot : MonoBehaviour
 {
-	public Button_Shoot()
-	{
-	}
 	public virtual void Start()
 	{
 	}

@@ -1,12 +1,8 @@
 using UnityEngine;
 
+/// <summary>
+/// Empty component with no behaviour of its own.
+/// </summary>
 public class Camera_Follow : MonoBehaviour
 {
-	/// <summary>
-	/// Empty component with no behaviour of its own.
-	/// </summary>
-	public Camera_Follow ()
-	{
-	}
-
 }

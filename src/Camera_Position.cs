@@ -12,14 +12,6 @@ public class Camera_Position : MonoBehaviour
 
 	public GameObject main_camera;
 
-	public Camera_Position()
-	{
-	}
-
-	static Camera_Position()
-	{
-	}
-
 	public virtual void Start()
 	{
 		// Looked up by object name, not by tag.
@@ -64,9 +56,5 @@ public class Camera_Position : MonoBehaviour
 			eulerAngles.x = 25.9f;
 			main_camera.transform.eulerAngles = eulerAngles;
 		}
-	}
-
-	public virtual void Main()
-	{
 	}
 }

@@ -27,8 +27,4 @@ public class Destroy_AfterSurpass : MonoBehaviour
 			Destroy(gameObject);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -5,10 +5,6 @@ public class FinishLine : MonoBehaviour
 	public GameObject player;
 	public bool finished;
 
-	public FinishLine ()
-	{
-	}
-
 	void Start ()
 	{
 		player = GameObject.Find ("Player");

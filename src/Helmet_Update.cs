@@ -953,12 +953,4 @@ public class Helmet_Update : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
-
-	public Helmet_Update()
-	{
-	}
 }

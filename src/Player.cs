@@ -453,10 +453,6 @@ public class Player : MonoBehaviour
 
     }
 
-    public virtual void Main()
-    {
-    }
-
     public virtual IEnumerator TimesUp()
     {
         // Clearing can_play stops steering and scoring, but not the forward movement in Update.

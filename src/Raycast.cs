@@ -100,8 +100,4 @@ public class Raycast : MonoBehaviour
 			}
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -2,11 +2,6 @@ using UnityEngine;
 
 public class Turbo : MonoBehaviour
 {
-	public Turbo ()
-	{
-
-	}
-
 	void Start ()
 	{
 	

@@ -5,9 +5,6 @@ using UnityEngine.UI;
 [Serializable]
 public class Vehicle_Surpass_Detector : MonoBehaviour
 {
-	public Vehicle_Surpass_Detector()
-	{
-	}
 	/// <summary>
 	/// One trigger serves two roles: it counts an overtake for the player and stops other vehicles
 	/// turning.

@@ -13,9 +13,6 @@ public class Weapon : MonoBehaviour
 	[NonSerialized] public static bool shoot_01;
 	[NonSerialized] public static bool shoot_02;
 	public Weapon() => weapon = 1;
-	static Weapon()
-	{
-	}
 	public virtual void Start()
 	{
 		// Cleared on start so a press left over from an earlier scene does not fire.

@@ -25,8 +25,4 @@ public class activateWithDelay : MonoBehaviour
 			activateThis.SetActiveRecursively(true);
 		}
 	}
-
-	public virtual void Main()
-	{
-	}
 }

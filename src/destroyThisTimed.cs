@@ -22,8 +22,4 @@ public class destroyThisTimed : MonoBehaviour
 	public virtual void Update()
 	{
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -20,8 +20,4 @@ public class moveThis : MonoBehaviour
 		// Translate moves along local axes; the default moves 1 unit per second along local Y.
 		transform.Translate(new Vector3(translationSpeedX, translationSpeedY, translationSpeedZ) * Time.deltaTime);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

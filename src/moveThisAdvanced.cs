@@ -94,8 +94,4 @@ public class moveThisAdvanced : MonoBehaviour
 		// World space keeps gravity pointing down however the object is rotated.
 		transform.Translate(new Vector3(0f, gravityAdd, 0f) * Time.deltaTime, Space.World);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

@@ -23,8 +23,4 @@ public class rotateThis : MonoBehaviour
 		// Speeds are degrees per second, so the default 90 on X is a quarter turn per second.
 		transform.Rotate(new Vector3(rotationSpeedX, rotationSpeedY, rotationSpeedZ) * Time.deltaTime);
 	}
-
-	public virtual void Main()
-	{
-	}
 }

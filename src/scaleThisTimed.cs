@@ -1,6 +1,9 @@
 using System;
 using UnityEngine;
 
+/// <summary>
+/// No defaults are set, so every field starts at zero.
+/// </summary>
 [Serializable]
 public class scaleThisTimed : MonoBehaviour
 {
@@ -14,18 +17,7 @@ public class scaleThisTimed : MonoBehaviour
 
 	public float scaleDownTime;
 
-	/// <summary>
-	/// No defaults are set, so every field starts at zero.
-	/// </summary>
-	public scaleThisTimed()
-	{
-	}
-
 	public virtual void Update()
-	{
-	}
-
-	public virtual void Main()
 	{
 	}
 }
