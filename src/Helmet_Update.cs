@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using Object = UnityEngine.Object;
 
 /// <summary>
 /// Applies the chosen helmet texture to the Renderer on this same GameObject. The choice is a
